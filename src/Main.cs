@@ -15,6 +15,17 @@ namespace PrivaLio
 {
     public partial class Main
     {
+        public Main()
+        {
+            InitializeComponent();
+            OtherSettings();
+            WhitelistQuarantineButton.Click += this.WhitelistQuarantineButton_Click;
+            WhitelistDeleteButton.Click += this.WhitelistDeleteButton_Click;
+            BlacklistQuarantineButton.Click += this.BlacklistQuarantineButton_Click;
+            BlacklistRestoreButton.Click += this.BlacklistRestoreButton_Click;
+            BlacklistDeleteButton.Click += this.BlacklistDeleteButton_Click;
+        }
+
         /// <summary>
         /// Lays out the shared bottom button row and the stacked panels, and adds the list action
         /// buttons to the form. Call it once: the event subscriptions below use += and would fire
