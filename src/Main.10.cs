@@ -555,8 +555,8 @@ namespace PrivaLio
         /// </summary>
         private void backgroundWorker3_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Check if the file exist.
-            if (File.Exists(Settings_Decrypted))
+            // Check which stage has just been decrypted.
+            if (LoadSettings == "Settings")
             {
                 SettingsBox.Items.Clear();
                 TextReader fileRead = new StreamReader(Settings_Decrypted);
@@ -588,7 +588,7 @@ namespace PrivaLio
             }
             // Each stage restarts the worker from its completed handler, where the worker is no
             // longer busy, so RunWorkerAsync is allowed here.
-            if (File.Exists(Whitelist_Decrypted))
+            else if (LoadSettings == "Whitelist")
             {
 
                 // Set the value which item you want to load
@@ -597,7 +597,7 @@ namespace PrivaLio
                 backgroundWorker3.RunWorkerAsync();
             }
 
-            if (File.Exists(Whitelist_Decrypted))
+            else if (LoadSettings == "Blacklist")
             {
 
                 // Set the value which item you want to load
@@ -606,7 +606,7 @@ namespace PrivaLio
                 backgroundWorker3.RunWorkerAsync();
             }
             // The lists are filled only once the activity monitor file has been decrypted.
-            if (File.Exists(Activity_Monitor_Decrypted))
+            else if (File.Exists(Activity_Monitor_Decrypted))
                 ActivityMonitorWhitelistBlacklistLoad();
         }
 

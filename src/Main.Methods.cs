@@ -218,10 +218,7 @@ namespace PrivaLio
                         while ((object_ = AM_Object.ReadLine()) != null)
                         {
                             string[] ActivityMonitorObject = object_.Split(new char[] { ',' });
-                            ListViewItem Activity = new ListViewItem();
-                            Activity.Text = ActivityMonitorObject[0];
-                            Activity.SubItems.Add(ActivityMonitorObject[1]);
-                            Activity.SubItems.Add(ActivityMonitorObject[2]);
+                            ListViewItem Activity = new ListViewItem(ActivityMonitorObject);
                             ActivityMonitor.Items.Add(Activity);
                         }
                     }
@@ -231,7 +228,7 @@ namespace PrivaLio
 
                 }
             }
-            EncryptFile(Activity_Monitor_Decrypted, Activity_Monitor_Encrypted, "1234512345678976");
+            EncryptFile(Activity_Monitor_Decrypted, Activity_Monitor_Encrypted, "YOUR-16-CHAR-KEY");
             Whitelist.Items.Clear();
             using (var Decrypted_Whitelist = new FileStream(Whitelist_Decrypted, FileMode.Open, FileAccess.Read))
             {
@@ -243,11 +240,7 @@ namespace PrivaLio
                         while ((whiteobject = White_Object.ReadLine()) != null)
                         {
                             string[] WhitelistObject = whiteobject.Split(new char[] { ',' });
-                            ListViewItem White = new ListViewItem();
-                            White.Text = WhitelistObject[0];
-                            White.SubItems.Add(WhitelistObject[1]);
-                            White.SubItems.Add(WhitelistObject[2]);
-                            White.SubItems.Add(WhitelistObject[3]);
+                            ListViewItem White = new ListViewItem(WhitelistObject);
                             Whitelist.Items.Add(White);
                         }
                     }
@@ -257,7 +250,7 @@ namespace PrivaLio
 
                 }
             }
-            EncryptFile(Whitelist_Decrypted, Whitelist_Encrypted, "1234512345678976");
+            EncryptFile(Whitelist_Decrypted, Whitelist_Encrypted, "YOUR-16-CHAR-KEY");
             Blacklist.Items.Clear();
             using (var Decrypted_Blacklist = new FileStream(Blacklist_Decrypted, FileMode.Open, FileAccess.Read))
             {
@@ -269,9 +262,7 @@ namespace PrivaLio
                         while ((black_object = Black_Object.ReadLine()) != null)
                         {
                             string[] BlacklistObject = black_object.Split(new char[] { ',' });
-                            ListViewItem Black = new ListViewItem();
-                            Black.Text = BlacklistObject[0];
-                            Black.SubItems.Add(BlacklistObject[1]);
+                            ListViewItem Black = new ListViewItem(BlacklistObject);
                             Blacklist.Items.Add(Black);
                         }
                     }
@@ -281,7 +272,7 @@ namespace PrivaLio
 
                 }
             }
-            EncryptFile(Blacklist_Decrypted, Blacklist_Encrypted, "1234512345678976");
+            EncryptFile(Blacklist_Decrypted, Blacklist_Encrypted, "YOUR-16-CHAR-KEY");
         }
         private void ActivityMonitorWhitelistBlacklistSave()
         {

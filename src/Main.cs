@@ -264,7 +264,7 @@ namespace PrivaLio
             ResetButton.Text = "Reset";
 
             WhitelistDeleteButton.Text = "Delete";
-            WhitelistQuarantineButton.Text = "Quarantäne";
+            WhitelistQuarantineButton.Text = "Quarantine";
             WhitelistQuarantineObject.Text = "Quarantine";
             WhitelistDeleteObject.Text = "Delete object";
 

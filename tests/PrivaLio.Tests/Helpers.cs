@@ -42,6 +42,29 @@ namespace PrivaLio.Tests
             return typeof(Main).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, args);
         }
 
+        /// <summary>Runs an action that opens a modal box, closes the box, and returns its title and text.</summary>
+        public static string Dialog(Action action)
+        {
+            string seen = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is Main) continue;
+                    var text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    seen = open.Text + ": " + (text == null ? "" : text.GetValue(open));
+                    timer.Stop();
+                    open.Close();
+                    return;
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return seen;
+        }
+
         public static void Click(object form, string handler)
         {
             Call(form, handler, form, EventArgs.Empty);
