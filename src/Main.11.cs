@@ -363,7 +363,7 @@ namespace PrivaLio
             // 
             this.Monitoring.EnableRaisingEvents = true;
             this.Monitoring.IncludeSubdirectories = true;
-            this.Monitoring.Path = Environment.ExpandEnvironmentVariables("%SystemDrive%\\");
+            this.Monitoring.Path = Environment.ExpandEnvironmentVariables("%SystemDrive%") + System.IO.Path.DirectorySeparatorChar;
             this.Monitoring.SynchronizingObject = this;
             this.Monitoring.Changed += new System.IO.FileSystemEventHandler(this.Monitoring_Changed);
             this.Monitoring.Created += new System.IO.FileSystemEventHandler(this.Monitoring_Created);

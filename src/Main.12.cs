@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
+using System.Net;
+using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace PrivaLio
@@ -30,7 +34,7 @@ namespace PrivaLio
         private string LoadSettings, uploadstatus = "Uploaded", filetosubmit, valkyriesha1, nictatechmd5;
 
         // Cloud services.
-        private string APIKey, url, scan, results;
+        private string APIKey, url, scan, results, camas;
 
         private void Form1_Load(object sender, EventArgs e)
         {
@@ -54,6 +58,11 @@ namespace PrivaLio
             Extensions_Decrypted = AppData + "\\Extensions.txt";
             Areas_Decrypted = AppData + "\\Areas.txt";
             Perform_Checkup = AppData + "\\Perform_Checkup";
+            APIKey = ConfigurationManager.AppSettings["APIKey"];
+            url = ConfigurationManager.AppSettings["url"];
+            scan = ConfigurationManager.AppSettings["scan"];
+            results = ConfigurationManager.AppSettings["results"];
+            camas = ConfigurationManager.AppSettings["camas"];
 
             GetOSName();
 
@@ -234,12 +243,137 @@ namespace PrivaLio
             }
         }
 
+        /// <summary>
+        /// Asks the cloud about the object in listBox1 away from the window's thread: the hash
+        /// report (VirusTotal: "N / M" engines, "File not found" or "No Result") and the CAMAS
+        /// verdict; then GetResult scores them. The queue waits until FinalResult ends the object.
+        /// </summary>
         private void gethash()
         {
+            string file = listBox1.Text;
+            ActiveMonitoring.Stop();
+            Thread lookup = new Thread(delegate()
+            {
+                string report = "No Result", verdict = "No Result";
+                try
+                {
+                    string md5 = GetMD5HashFromFile2(file);
+                    using (WebClient client = new WebClient())
+                    {
+                        try
+                        {
+                            Dictionary<string, string> json = ParseJSON(client.UploadString(results, "POST", String.Format("resource={0}&key={1}", md5, APIKey)));
+                            if (json["result"] == "1")
+                                report = json["positives"] + " / " + json["total"];
+                            else if (json["result"] == "0")
+                                report = "File not found";
+                        }
+                        catch (Exception) { }
+                        try
+                        {
+                            verdict = client.DownloadString(camas + "?md5=" + md5);
+                        }
+                        catch (Exception) { }
+                    }
+                }
+                catch (Exception) { }
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    VirusTotal = report;
+                    CAMAS = verdict;
+                    GetResult.Start();
+                }));
+            });
+            lookup.IsBackground = true;
+            lookup.Start();
         }
 
+        /// <summary>
+        /// Ends the analysis of one object: one Activity Monitor row, the alert unless silent, the
+        /// automatic decision; the object leaves the queue and the next one starts from score 0.
+        /// </summary>
         private void FinalResult_Tick(object sender, EventArgs e)
         {
+            FinalResult.Stop();
+            string file = listBox1.Text;
+            ListViewItem row = ActivityMonitor.Items.Add(file);
+            row.SubItems.Add(DateTime.Now.ToString());
+            row.SubItems.Add(OverallResult);
+            row.SubItems.Add(VirusTotalReport);
+            row.SubItems.Add(CAMASReport);
+            while (listBox1.Items.Contains(file))
+                listBox1.Items.Remove(file);
+
+            bool safe = i <= 2, unknown = i == 100, suspicious = i > 2 && i <= 10, unsafeObject = i > 10 && !unknown;
+            if (!SilentModeCheckbox.Checked && ((safe && NotifySafeCheckbox.Checked) || (suspicious && NotifySuspiciousCheckbox.Checked)
+                || (unsafeObject && NotifyUnsafeCheckbox.Checked) || (unknown && SettingsBox.Items.Contains("Notify Unknown: Yes"))))
+            {
+                ShowAlert(file);
+            }
+            if (AutoDecisionCheckbox.Checked && safe)
+                AddToWhitelist(file);
+            if (AutoDecisionCheckbox.Checked && unsafeObject)
+                AddToBlacklist(file);
+            i = 0;
+            ActiveMonitoring.Start();
+        }
+
+        /// <summary>
+        /// The alert window: the object, its classification (TextOnForm2) and threat score (TextOnForm3).
+        /// </summary>
+        private void ShowAlert(string file)
+        {
+            Form alert = new Form();
+            alert.Text = "PrivaLio Alert";
+            alert.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            alert.StartPosition = FormStartPosition.CenterScreen;
+            alert.ClientSize = new System.Drawing.Size(420, 110);
+            alert.TopMost = true;
+            Label text = new Label();
+            text.Text = file + "\n\n" + TextOnForm2 + "\n" + TextOnForm3;
+            text.Dock = DockStyle.Fill;
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.Dock = DockStyle.Bottom;
+            ok.Click += delegate { alert.Close(); };
+            alert.Controls.Add(text);
+            alert.Controls.Add(ok);
+            alert.Show();
+        }
+
+        /// <summary>
+        /// Whitelists an object as the add paths do: once, with the Everyone execute rule allowed.
+        /// </summary>
+        private void AddToWhitelist(string file)
+        {
+            if (Whitelist.FindItemWithText(file) == null)
+            {
+                Whitelist.Items.Add(file);
+                SetExecuteRule(file, AccessControlType.Allow);
+            }
+        }
+
+        /// <summary>
+        /// Blacklists an object as the add paths do: once, with the Everyone execute rule denied.
+        /// </summary>
+        private void AddToBlacklist(string file)
+        {
+            if (Blacklist.FindItemWithText(file) == null)
+            {
+                Blacklist.Items.Add(file);
+                SetExecuteRule(file, AccessControlType.Deny);
+            }
+        }
+
+        private static void SetExecuteRule(string file, AccessControlType type)
+        {
+            try
+            {
+                FileSecurity fSecurity = File.GetAccessControl(file);
+                fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.ExecuteFile, type));
+                File.SetAccessControl(file, fSecurity);
+            }
+            catch { }
         }
 
         private void FlushMemory()
@@ -251,6 +385,7 @@ namespace PrivaLio
 
         private void ProtectButton_Click(object sender, EventArgs e)
         {
+            Protect_Click(sender, e);
         }
 
         private void SettingsButton_Click(object sender, EventArgs e)
@@ -341,6 +476,9 @@ namespace PrivaLio
 
         private void ActivityMonitor_MouseMove(object sender, MouseEventArgs e)
         {
+            ListViewItem item = ActivityMonitor.GetItemAt(e.X, e.Y);
+            if (item != null && item.SubItems.Count > 4)
+                item.ToolTipText = "VirusTotal: " + item.SubItems[3].Text + "\nCAMAS: " + item.SubItems[4].Text;
         }
 
         private void AMAtWhitelist_Click(object sender, EventArgs e)

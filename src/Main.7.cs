@@ -232,9 +232,9 @@ namespace PrivaLio
             if (VirusTotal.Contains("File not found")) { label11.Text = "Unknown"; VirusTotalReport = "Unknown"; i = 100; FinalResult.Start(); GetResult.Stop(); }
             if (VirusTotal.Contains("No Result")) { label11.Text = "Unknown"; VirusTotalReport = "Unknown"; i = 100; FinalResult.Start(); GetResult.Stop(); }
 
-            if (i == 0)
+            if (i <= 2)
             {
-                if (SettingsBox.Items.Contains("Language: English")) { TextOnForm2 = "Classification: Safe"; OverallResult = "Safe"; }
+                if (SettingsBox.Items.Contains("Language: English") || SettingsBox.Items.Contains("Language: French") || SettingsBox.Items.Contains("Language: Serbian")) { TextOnForm2 = "Classification: Safe"; OverallResult = "Safe"; }
                 if (SettingsBox.Items.Contains("Language: German")) { TextOnForm2 = "Klassifizierung: Sicher"; OverallResult = "Sicher";  }
                 if (SettingsBox.Items.Contains("Language: Estonian")) { TextOnForm2 = "Klassifikatsioon: Ohutu"; OverallResult = "Ohutu";}
                 if (SettingsBox.Items.Contains("Language: Polish")) { TextOnForm2 = "Klasyfikacja: Bezpieczny"; OverallResult = "Bezpieczny";  }
@@ -245,7 +245,7 @@ namespace PrivaLio
             }
             if (i > 2)
             {
-                if (SettingsBox.Items.Contains("Language: English")) { TextOnForm2 = "Classification: Suspicious"; OverallResult = "Suspicious";  }
+                if (SettingsBox.Items.Contains("Language: English") || SettingsBox.Items.Contains("Language: French") || SettingsBox.Items.Contains("Language: Serbian")) { TextOnForm2 = "Classification: Suspicious"; OverallResult = "Suspicious";  }
                 if (SettingsBox.Items.Contains("Language: German")) { TextOnForm2 = "Klassifizierung: Verdächtig"; OverallResult = "Verdächtig"; }
                 if (SettingsBox.Items.Contains("Language: Estonian")) { TextOnForm2 = "Klassifikatsioon: Kahtlane"; OverallResult = "Kahtlane"; }
                 if (SettingsBox.Items.Contains("Language: Polish")) { TextOnForm2 = "Klasyfikacja: Podejrzany"; OverallResult = "Podejrzany";  }
@@ -256,7 +256,7 @@ namespace PrivaLio
             }
             if (i > 10)
             {
-                if (SettingsBox.Items.Contains("Language: English")) { TextOnForm2 = "Classification: Unsafe"; OverallResult = "Unsafe";  }
+                if (SettingsBox.Items.Contains("Language: English") || SettingsBox.Items.Contains("Language: French") || SettingsBox.Items.Contains("Language: Serbian")) { TextOnForm2 = "Classification: Unsafe"; OverallResult = "Unsafe";  }
                 if (SettingsBox.Items.Contains("Language: German")) { TextOnForm2 = "Klassifizierung: Gefährlich"; OverallResult = "Gefährlich"; }
                 if (SettingsBox.Items.Contains("Language: Estonian")) { TextOnForm2 = "Klassifikatsioon: Ohtlik";  OverallResult = "Ohtlik";}
                 if (SettingsBox.Items.Contains("Language: Polish")) { TextOnForm2 = "Klasyfikacja: Szkodliwy"; OverallResult = "Szkodliwy";  }
@@ -267,7 +267,7 @@ namespace PrivaLio
             }
             if (i == 100)
             {
-                if (SettingsBox.Items.Contains("Language: English")) { TextOnForm2 = "Classification: Unknown"; OverallResult = "Unknown";  }
+                if (SettingsBox.Items.Contains("Language: English") || SettingsBox.Items.Contains("Language: French") || SettingsBox.Items.Contains("Language: Serbian")) { TextOnForm2 = "Classification: Unknown"; OverallResult = "Unknown";  }
                 if (SettingsBox.Items.Contains("Language: German")) { TextOnForm2 = "Klassifizierung: Unbekannt"; OverallResult = " Unbekannt"; }
                 if (SettingsBox.Items.Contains("Language: Estonian")) { TextOnForm2 = "Klassifikatsioon: Tundmatu";  OverallResult = "Tundmatu";}
                 if (SettingsBox.Items.Contains("Language: Polish")) { TextOnForm2 = "Klasyfikacja: Nieznany";  OverallResult = "Nieznany";}

@@ -150,7 +150,7 @@ namespace PrivaLio
 		private void Protect_Click(object sender, System.EventArgs e)
 		{
 
-			if (ProtectButton.Text == "Protect" || ProtectButton.Text == "Geschützt" || ProtectButton.Text == "Kaitse" || ProtectButton.Text == "Zastićeno" || ProtectButton.Text == "Włącz" || ProtectButton.Text == "Štiti" || ProtectButton.Text == "Korumayı aç" || ProtectButton.Text == "Védelem be")
+			if (ProtectButton.Text == "Protect" || ProtectButton.Text == "Geschützt" || ProtectButton.Text == "Kaitse" || ProtectButton.Text == "Zastićeno" || ProtectButton.Text == "Włącz" || ProtectButton.Text == "Štiti" || ProtectButton.Text == "Korumayı aç" || ProtectButton.Text == "Védelem be" || ProtectButton.Text == "Qoru")
 			{
                 //Enable the protection
                 EnableProtectionCheckbox.Checked = true;

@@ -12,18 +12,42 @@ namespace PrivaLio.Tests
     static class Helpers
     {
         public static string Root;
+        public static string CloudData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cloud");
+        // The cloud stand-in, on the addresses of App.config.
+        public static PrivaLio.Cloud.CloudServer Cloud;
+        // Mono's test host drops its appSettings after the first POST, so they are kept from the start.
+        static readonly System.Collections.Specialized.NameValueCollection Addresses =
+            new System.Collections.Specialized.NameValueCollection(System.Configuration.ConfigurationManager.AppSettings);
 
         public static Main Start(string root = null)
         {
+            if (Cloud == null)
+            {
+                Cloud = new PrivaLio.Cloud.CloudServer(8642, Path.Combine(CloudData, "hashes.txt"), "standin-api-key");
+                Cloud.Start();
+            }
             Root = root ?? Path.Combine(Path.GetTempPath(), "privalio-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Root, "drive"));
             Directory.CreateDirectory(Path.Combine(Root, "config"));
             Environment.SetEnvironmentVariable("SystemDrive", Path.Combine(Root, "drive"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
             var form = new Main();
+            form.Load += delegate
+            {
+                foreach (string name in new[] { "APIKey", "url", "scan", "results", "camas" })
+                    typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Addresses[name]);
+            };
             form.Show();
             Pump(1500);
             return form;
+        }
+
+        /// <summary>Pumps the window's messages until the condition holds (at most 15 s).</summary>
+        public static void PumpUntil(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(15);
+            while (!condition() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Assert.True(condition());
         }
 
         public static void Pump(int ms)
