@@ -55,13 +55,17 @@ namespace PrivaLio
                 ListViewItem it = Blacklist.SelectedItems[0];
                 textBox2.Text = it.SubItems[0].Text;
                 string pathforsetting = textBox2.Text + ".qu";
-                // The ACL is read from the .qu path before the existence check below, so a missing
-                // quarantine file throws here.
+                // The ACL is read from the .qu path before the existence check below; where it
+                // can't be read (a missing quarantine file, or no ACLs on this system) it is left.
+                try
+                {
                 FileSecurity fSecurity = File.GetAccessControl(pathforsetting);
                 // This resets the Everyone entry to allow execute on the quarantined copy, and the
                 // entry carries over when it is renamed back.
                 fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.ExecuteFile, AccessControlType.Allow));
                 File.SetAccessControl(pathforsetting, fSecurity);
+                }
+                catch { }
                 if (File.Exists(textBox2.Text + ".qu"))
                 {
                     // The file moves back to its listed path, and only then is it removed from the

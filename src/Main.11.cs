@@ -648,13 +648,13 @@ namespace PrivaLio
             // 
             this.WhitelistAddObject.Index = 2;
             this.WhitelistAddObject.Text = "Add object";
-            this.WhitelistAddObject.Click += new System.EventHandler(this.WhitelistAddObject_Click);
+            this.WhitelistAddObject.Click += new System.EventHandler(this.WhitelistAddButton_Click);
             // 
             // WhitelistRemoveObject
             // 
             this.WhitelistRemoveObject.Index = 3;
             this.WhitelistRemoveObject.Text = "Remove object";
-            this.WhitelistRemoveObject.Click += new System.EventHandler(this.WhitelistRemoveObject_Click);
+            this.WhitelistRemoveObject.Click += new System.EventHandler(this.WhitelistRemoveButton_Click);
             // 
             // WhitelistMoveObject
             // 

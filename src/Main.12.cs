@@ -483,34 +483,40 @@ namespace PrivaLio
 
         private void AMAtWhitelist_Click(object sender, EventArgs e)
         {
+            if (ActivityMonitor.SelectedItems.Count > 0)
+                AddToWhitelist(ActivityMonitor.SelectedItems[0].SubItems[0].Text);
         }
 
         private void AMAtBlacklist_Click(object sender, EventArgs e)
         {
+            if (ActivityMonitor.SelectedItems.Count > 0)
+                AddToBlacklist(ActivityMonitor.SelectedItems[0].SubItems[0].Text);
         }
 
         private void AMAObject_Click(object sender, EventArgs e)
         {
+            if (FileAdder.ShowDialog() == DialogResult.OK)
+                ActivityMonitor.Items.Add(FileAdder.FileName);
         }
 
         private void AMRObject_Click(object sender, EventArgs e)
         {
+            foreach (ListViewItem item in ActivityMonitor.SelectedItems)
+            {
+                ActivityMonitor.Items.Remove(item);
+            }
         }
 
         private void AMAnObject_Click(object sender, EventArgs e)
         {
+            if (ActivityMonitor.SelectedItems.Count > 0)
+                listBox1.Items.Add(ActivityMonitor.SelectedItems[0].SubItems[0].Text);
         }
 
         private void AMAOtAn_Click(object sender, EventArgs e)
         {
-        }
-
-        private void WhitelistAddObject_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void WhitelistRemoveObject_Click(object sender, EventArgs e)
-        {
+            if (FileAdder.ShowDialog() == DialogResult.OK)
+                listBox1.Items.Add(FileAdder.FileName);
         }
     }
 }

@@ -389,11 +389,15 @@ namespace PrivaLio
                 if (Finder == null)
                 {
                 Blacklist.Items.Add(textBox2.Text);
+                    try
+                    {
                         string mmyfile = textBox2.Text;
                         System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
                         fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone",
                         FileSystemRights.ExecuteFile, AccessControlType.Deny));
                         System.IO.File.SetAccessControl(mmyfile, fSecurity);
+                    }
+                    catch { }
                     }
              }
         }
@@ -409,11 +413,15 @@ namespace PrivaLio
                 if (Finder == null)
                 {
                     Whitelist.Items.Add(textBox2.Text);
+                    try
+                    {
                     string mmyfile = textBox2.Text;
                     System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
                     fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone",
                     FileSystemRights.ExecuteFile, AccessControlType.Allow));
                     System.IO.File.SetAccessControl(mmyfile, fSecurity);
+                    }
+                    catch { }
                 }
              }
         }

@@ -489,10 +489,10 @@ namespace PrivaLio
                 if (YtW == null)
                 {
                     ListViewItem row = Blacklist.Items.Add(textBox2.Text);
-                    if (File.Exists(textBox2.Text))
+                    // A file already quarantined under the ".qu" name is left alone, as the other
+                    // quarantine handlers do; the Blacklist entry has been added by then.
+                    if (File.Exists(textBox2.Text) && !File.Exists(textBox2.Text + ".qu"))
                     {
-                        // File.Move throws if the ".qu" name already exists, and the Blacklist
-                        // entry has already been added by then.
                         File.Move(textBox2.Text, textBox2.Text + ".qu");
                     }
                 }
@@ -630,11 +630,15 @@ namespace PrivaLio
                 string textboxTextQuarantineExtension = textBox2.Text + ".qu";
                 if (File.Exists(textBox2.Text + ".qu"))
                 {
+                    try
+                    {
                     FileSecurity FPlusEXE = File.GetAccessControl(textboxTextQuarantineExtension);
                     // ResetAccessRule replaces every Everyone rule of the same allow type with
                     // execute-only.
                     FPlusEXE.ResetAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.ExecuteFile, AccessControlType.Allow));
                     File.SetAccessControl(textboxTextQuarantineExtension, FPlusEXE);
+                    }
+                    catch { }
                     // File.Move throws if a file with the original name exists again. The entry is
                     // then kept.
                     File.Move(textBox2.Text + ".qu", textBox2.Text);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -87,6 +88,37 @@ namespace PrivaLio.Tests
             action();
             timer.Stop();
             return seen;
+        }
+
+        /// <summary>Runs an action that opens a file dialog, and answers it with a path.</summary>
+        public static void FileDialog(Action action, string path)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is Main || !open.Visible) continue;
+                    timer.Stop();
+                    var controls = Descendants(open).ToList();
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Descendants(child))
+                    yield return grandchild;
+            }
         }
 
         public static void Click(object form, string handler)
