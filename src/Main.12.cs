@@ -182,7 +182,27 @@ namespace PrivaLio
             {
                 if (MinimizeonStartupCheckbox.Checked)
                     Hide();
+                // Checkup mode: asked for before a restart (CheckupButton), or the daily checkup is due.
+                if (File.Exists(Perform_Checkup) || (CheckupStartupCheckbox.Checked && (!File.Exists(Last_Checkup_Decrypted)
+                    || DateTime.Now.Subtract(DateTime.Parse(File.ReadAllText(Last_Checkup_Decrypted).Trim())).TotalDays >= 1)))
+                {
+                    StartCheckup();
+                }
             }
+        }
+
+        /// <summary>
+        /// Queues the running processes and the files under the watched drive (in Quick mode only
+        /// its Windows folder) for Checkup_Tick, and shows the results list.
+        /// </summary>
+        private void StartCheckup()
+        {
+            File.WriteAllText(Perform_Checkup, "");
+            SystemCheckup.Visible = true;
+            label5.Text = collect;
+            Refresh();
+            Processes();
+            ListFiles(CheckupQuickModeCheckbox.Checked ? Monitoring.Path + "Windows" : Monitoring.Path);
         }
 
         /// <summary>
@@ -303,6 +323,9 @@ namespace PrivaLio
             row.SubItems.Add(CAMASReport);
             while (listBox1.Items.Contains(file))
                 listBox1.Items.Remove(file);
+            // In checkup mode each analysed suspect gets its row in the results list.
+            if (SystemCheckup.Visible)
+                SystemCheckup.Items.Add(file).SubItems.Add(OverallResult);
 
             bool safe = i <= 2, unknown = i == 100, suspicious = i > 2 && i <= 10, unsafeObject = i > 10 && !unknown;
             if (!SilentModeCheckbox.Checked && ((safe && NotifySafeCheckbox.Checked) || (suspicious && NotifySuspiciousCheckbox.Checked)

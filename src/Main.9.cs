@@ -50,6 +50,7 @@ namespace PrivaLio
                 CR.WriteLine(DateTime.Now.ToString());
                 CR.Close();
                 CR.Dispose();
+                EncryptFile(Last_Checkup_Decrypted, Last_Checkup_Encrypted, "YOUR-16-CHAR-KEY");
                 // Both lists are cleared so that a later run starts its progress count from zero.
                 CheckupAllFiles.Items.Clear();
                 CheckupAllFiles2.Items.Clear();
