@@ -34,7 +34,7 @@ namespace PrivaLio
         private string LoadSettings, uploadstatus = "Uploaded", filetosubmit, valkyriesha1, nictatechmd5;
 
         // Cloud services.
-        private string APIKey, url, scan, results, camas;
+        private string APIKey, url, scan, results, camas, shell;
 
         private void Form1_Load(object sender, EventArgs e)
         {
@@ -63,6 +63,7 @@ namespace PrivaLio
             scan = ConfigurationManager.AppSettings["scan"];
             results = ConfigurationManager.AppSettings["results"];
             camas = ConfigurationManager.AppSettings["camas"];
+            shell = ConfigurationManager.AppSettings["shell"];
 
             GetOSName();
 
@@ -182,6 +183,8 @@ namespace PrivaLio
             {
                 if (MinimizeonStartupCheckbox.Checked)
                     Hide();
+                if (CheckUpdatesCheckbox.Checked)
+                    CheckUpdates();
                 // Checkup mode: asked for before a restart (CheckupButton), or the daily checkup is due.
                 if (File.Exists(Perform_Checkup) || (CheckupStartupCheckbox.Checked && (!File.Exists(Last_Checkup_Decrypted)
                     || DateTime.Now.Subtract(DateTime.Parse(File.ReadAllText(Last_Checkup_Decrypted).Trim())).TotalDays >= 1)))
@@ -189,6 +192,39 @@ namespace PrivaLio
                     StartCheckup();
                 }
             }
+        }
+
+        /// <summary>
+        /// Asks the update link as Updates_Click does, away from the window's thread: a redirect
+        /// means a newer build, which backgroundWorker1 installs when Install updates is on.
+        /// </summary>
+        private void CheckUpdates()
+        {
+            Thread check = new Thread(delegate()
+            {
+                try
+                {
+                    HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+                    req.AllowAutoRedirect = false;
+                    using (WebResponse response = req.GetResponse())
+                    {
+                        if (string.IsNullOrEmpty(response.Headers["Location"]))
+                            return;
+                    }
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    SysTrayIcon.ShowBalloonTip(10000, "PrivaLio", statusnewupdate, ToolTipIcon.Info);
+                    if (InstallUpdatesCheckbox.Checked && !backgroundWorker1.IsBusy)
+                        backgroundWorker1.RunWorkerAsync();
+                }));
+            });
+            check.IsBackground = true;
+            check.Start();
         }
 
         /// <summary>
@@ -441,6 +477,18 @@ namespace PrivaLio
             catch (Exception E)
             {
                 MessageBox.Show(messageerror + E.Message, "PrivaLio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            // Shell integration: applyshell.cse makes backgroundWorker1 fetch and start the shell part.
+            string applyshell = AppData + "\\applyshell.cse";
+            if (!ShellIntegrationCheckbox.Checked)
+            {
+                File.Delete(applyshell);
+            }
+            else if (!File.Exists(applyshell) && !backgroundWorker1.IsBusy)
+            {
+                File.WriteAllText(applyshell, "");
+                backgroundWorker1.RunWorkerAsync();
             }
             ApplyButton.Enabled = false;
         }

@@ -652,7 +652,7 @@ namespace PrivaLio
                if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\applyshell.cse") == true)
                {using (var client = new WebClient())
                 {
-                client.DownloadFile("http://tiny.cc/PrivaLio-Shell",
+                client.DownloadFile(shell,
                 Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\csshell._xe");
                 }}
                else
@@ -660,7 +660,7 @@ namespace PrivaLio
                label5.Text = downloadupdate;
                using (var client = new WebClient())
                {
-               client.DownloadFile("http://tiny.cc/PrivaLio-Update",
+               client.DownloadFile(url,
                System.IO.Path.GetTempPath() + "\\PrivaLio.exe");
                }}
 

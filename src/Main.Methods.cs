@@ -445,7 +445,7 @@ namespace PrivaLio
                     }
                 }
             }
-            else if (e.FullPath == Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\Shell.cse")
+            else if (e.FullPath == Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PrivaLio", "Shell.cse"))
             {
                 try
                 {

@@ -1,7 +1,8 @@
 // Stand-in for the cloud services PrivaLio talks to, on 127.0.0.1: the hash report and the upload
 // (the program's names: key, resource, scan_id, result), the CAMAS verdict lookup, the update link
 // and the downloads. It answers from its own store: the data file of known hashes, plus the files
-// uploaded to it and the build published to it. Start: mono Cloud.exe PORT DATAFILE APIKEY
+// uploaded to it and the build published to it (POST /publish); the shell program it serves is
+// the csshell.exe stand-in built beside it. Start: mono Cloud.exe PORT DATAFILE APIKEY
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,6 +17,8 @@ namespace PrivaLio.Cloud
     {
         private readonly HttpListener listener = new HttpListener();
         private readonly string key;
+        private readonly string shellProgram = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "csshell.exe");
+        private byte[] publishedBuild;
         // MD5 -> { positives, total, verdict } from the data file; uploaded objects have no verdict yet.
         private readonly Dictionary<string, string[]> known = new Dictionary<string, string[]>();
         private readonly List<string> uploaded = new List<string>();
@@ -97,6 +100,28 @@ namespace PrivaLio.Cloud
                     lock (uploaded) uploaded.Add(md5);
                     Console.WriteLine("uploaded " + md5);
                     Write(response, "{\"result\":1,\"scan_id\":\"" + md5 + "\"}");
+                    break;
+                case "/publish":
+                    // An empty body takes the published build back.
+                    publishedBuild = body.Length == 0 ? null : body;
+                    Write(response, "published");
+                    break;
+                case "/update":
+                    // The update link leads to the published build, as long as there is one.
+                    if (publishedBuild == null)
+                        Write(response, "no newer build");
+                    else
+                        response.Redirect("/download/update");
+                    break;
+                case "/download/update":
+                    if (publishedBuild == null)
+                        response.StatusCode = 404;
+                    else
+                        response.OutputStream.Write(publishedBuild, 0, publishedBuild.Length);
+                    break;
+                case "/download/shell":
+                    byte[] program = File.ReadAllBytes(shellProgram);
+                    response.OutputStream.Write(program, 0, program.Length);
                     break;
                 default:
                     response.StatusCode = 404;

@@ -20,10 +20,14 @@ namespace PrivaLio.Tests
         static readonly System.Collections.Specialized.NameValueCollection Addresses =
             new System.Collections.Specialized.NameValueCollection(System.Configuration.ConfigurationManager.AppSettings);
 
+        // What the handlers threw into the message loop (where the program would show its error box).
+        public static readonly System.Collections.Generic.List<Exception> Errors = new System.Collections.Generic.List<Exception>();
+
         public static Main Start(string root = null)
         {
             if (Cloud == null)
             {
+                Application.ThreadException += (s, e) => Errors.Add(e.Exception);
                 Cloud = new PrivaLio.Cloud.CloudServer(8642, Path.Combine(CloudData, "hashes.txt"), "standin-api-key");
                 Cloud.Start();
             }
@@ -35,7 +39,7 @@ namespace PrivaLio.Tests
             var form = new Main();
             form.Load += delegate
             {
-                foreach (string name in new[] { "APIKey", "url", "scan", "results", "camas" })
+                foreach (string name in new[] { "APIKey", "url", "scan", "results", "camas", "shell" })
                     typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Addresses[name]);
             };
             form.Show();
@@ -76,9 +80,9 @@ namespace PrivaLio.Tests
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open is Main) continue;
                     var text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    seen = open.Text + ": " + (text == null ? "" : text.GetValue(open));
+                    if (text == null) continue;
+                    seen = open.Text + ": " + text.GetValue(open);
                     timer.Stop();
                     open.Close();
                     return;
@@ -98,9 +102,9 @@ namespace PrivaLio.Tests
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open is Main || !open.Visible) continue;
-                    timer.Stop();
                     var controls = Descendants(open).ToList();
+                    if (!controls.OfType<Button>().Any(b => b.Text == "Open" || b.Text == "Save")) continue;
+                    timer.Stop();
                     controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                     controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
                     return;
