@@ -144,7 +144,8 @@ namespace PrivaLio
 
         /// <summary>
         /// Applies SettingsBox: the checkboxes, the language, the protection state and the Lookup
-        /// menu. At start (the load chain's Settings stage) it also applies Minimize on startup.
+        /// menu. At start (the load chain's Settings stage) it also applies Minimize on startup,
+        /// checks for updates and starts the checkup when one is asked for or due.
         /// </summary>
         private void Settings()
         {

@@ -107,6 +107,12 @@ namespace PrivaLio.Tests
                 Call(form, "ActivityMonitor_DragDrop", form, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.Contains(Path.Combine(Root, "drive") + "\\dropped.exe", Get<ListBox>(form, "listBox1").Items.Cast<string>());
 
+                // Unknown objects come back into the queue on the Unknown timer.
+                Get<ListBox>(form, "UnknownList").Items.Add("/x/unknown.exe");
+                Click(form, "Unknown_Tick");
+                Assert.Contains("/x/unknown.exe", Get<ListBox>(form, "listBox1").Items.Cast<string>());
+                Assert.Empty(Get<ListBox>(form, "UnknownList").Items);
+
                 var suspects = Get<ListBox>(form, "listBoxlisamine1");
                 string program = Path.Combine(Root, "drive", "program.bin");
                 File.Copy("/bin/sleep", program);
