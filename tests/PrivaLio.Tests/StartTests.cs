@@ -138,6 +138,8 @@ namespace PrivaLio.Tests
                 form.Hide();
                 Click(form, "Open_Click");
                 Assert.True(form.Visible);
+                Click(form, "Silent_Mode_Click");
+                Assert.True(Get<CheckBox>(form, "SilentModeCheckbox").Checked && Get<MenuItem>(form, "Silent_Mode").Checked);
             }
             finally { form.Close(); }
         }
