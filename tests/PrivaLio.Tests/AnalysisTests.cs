@@ -153,8 +153,8 @@ namespace PrivaLio.Tests
                 {
                     queue.Items.Add("/x/" + c[2] + ".exe");
                     queue.SetSelected(0, true);
-                    typeof(Main).GetField("VirusTotal", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, c[0]);
-                    typeof(Main).GetField("CAMAS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, c[1]);
+                    Set(form, "VirusTotal", c[0]);
+                    Set(form, "CAMAS", c[1]);
                     Call(form, "GetResult_Tick", form, EventArgs.Empty);
                     Call(form, "FinalResult_Tick", form, EventArgs.Empty);
                     Assert.Equal(c[2], monitor.Items[monitor.Items.Count - 1].SubItems[2].Text);
@@ -167,8 +167,8 @@ namespace PrivaLio.Tests
                 Click(form, "ApplyButton_Click");
                 queue.Items.Add("/x/french.exe");
                 queue.SetSelected(0, true);
-                typeof(Main).GetField("VirusTotal", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, "0 / 48");
-                typeof(Main).GetField("CAMAS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, "Undetected");
+                Set(form, "VirusTotal", "0 / 48");
+                Set(form, "CAMAS", "Undetected");
                 Call(form, "GetResult_Tick", form, EventArgs.Empty);
                 Call(form, "FinalResult_Tick", form, EventArgs.Empty);
                 Assert.Equal("Safe", monitor.Items[monitor.Items.Count - 1].SubItems[2].Text);

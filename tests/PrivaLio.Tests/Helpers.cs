@@ -40,7 +40,7 @@ namespace PrivaLio.Tests
             form.Load += delegate
             {
                 foreach (string name in new[] { "APIKey", "url", "scan", "results", "camas", "shell" })
-                    typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Addresses[name]);
+                    Set(form, name, Addresses[name]);
             };
             form.Show();
             Pump(1500);
@@ -64,6 +64,11 @@ namespace PrivaLio.Tests
         public static T Get<T>(object form, string name)
         {
             return (T)typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        public static void Set(object form, string name, object value)
+        {
+            typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
         }
 
         public static object Call(object form, string name, params object[] args)

@@ -64,7 +64,7 @@ namespace PrivaLio.Tests
             var form = Start();
             try
             {
-                typeof(Main).GetField("APIKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, "wrong-key");
+                Set(form, "APIKey", "wrong-key");
                 string file = NewObject();
                 Upload(form, file);
                 Assert.DoesNotContain(Main.GetMD5HashFromFile2(file), Helpers.Cloud.Uploaded);
@@ -95,7 +95,7 @@ namespace PrivaLio.Tests
                 Assert.Contains("MOVE /Y", File.ReadAllText(batch));
 
                 // The stand-in not running: the box says what the code's catch says.
-                typeof(Main).GetField("url", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, "http://127.0.0.1:1/update");
+                Set(form, "url", "http://127.0.0.1:1/update");
                 Assert.Equal("PrivaLio: New Update is available", Dialog(() => Click(form, "Updates_Click")));
             }
             finally { Publish(""); form.Close(); }
