@@ -248,12 +248,7 @@ namespace PrivaLio
         /// </summary>
         private void SaveSettings()
         {
-            string LINES = "";
-            foreach (object st in SettingsBox.Items)
-            {
-                LINES += st.ToString() + ',';
-            }
-            File.WriteAllText(Settings_Decrypted, LINES);
+            SaveList(SettingsBox, Settings_Decrypted);
             EncryptFile(Settings_Decrypted, Settings_Encrypted, "YOUR-16-CHAR-KEY");
         }
 
@@ -536,6 +531,9 @@ namespace PrivaLio
             SysTrayIcon.Visible = false;
         }
 
+        /// <summary>
+        /// Writes a list comma-terminated ("A,B,"), the form LoadList reads.
+        /// </summary>
         private void SaveList(ListBox list, string file)
         {
             string content = "";
