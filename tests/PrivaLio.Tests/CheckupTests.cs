@@ -34,10 +34,18 @@ namespace PrivaLio.Tests
             {
                 var results = Get<ListView>(form, "SystemCheckup");
                 Assert.True(results.Visible);
-                // The running processes are queued too; their analysis is the real-time tests' part.
-                Get<ListBox>(form, "listBox1").Items.Clear();
-                Get<ListBox>(form, "listBoxlisamine1").Items.Remove(Process());
-                PumpUntil(() => results.Items.Cast<ListViewItem>().Any(i => i.Text == fresh));
+                // The running processes are queued too; their analysis is the real-time tests' part,
+                // so all but the one under analysis leave the queues.
+                ListBox suspects = Get<ListBox>(form, "listBoxlisamine1"), analysis = Get<ListBox>(form, "listBox1");
+                Assert.Contains(Process(), suspects.Items.Cast<string>().Concat(analysis.Items.Cast<string>())
+                    .Concat(Get<ListView>(form, "ActivityMonitor").Items.Cast<ListViewItem>().Select(i => i.Text)));
+                PumpUntil(() =>
+                {
+                    foreach (ListBox queue in new[] { suspects, analysis })
+                        for (int n = queue.Items.Count - 1; n >= (queue == analysis ? 1 : 0); n--)
+                            if (!((string)queue.Items[n]).StartsWith(Root)) queue.Items.RemoveAt(n);
+                    return results.Items.Cast<ListViewItem>().Any(i => i.Text == fresh);
+                });
                 var row = results.Items.Cast<ListViewItem>().First(i => i.Text == fresh);
                 Assert.Equal("Unsafe", row.SubItems[1].Text);
                 Assert.DoesNotContain(results.Items.Cast<ListViewItem>(), i => i.Text == old);
