@@ -503,24 +503,19 @@ namespace PrivaLio
 
         private void Exit_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            Close();
         }
 
         /// <summary>
-        /// Saves the lists, the uploaded and the unknown objects to their working copies.
+        /// Saves the lists, the uploaded and the unknown objects to their working copies and encrypts
+        /// them, so the next start loads the same state, and takes the tray icon away. Every exit
+        /// raises FormClosing; Mono's Application.Exit raises no FormClosed.
         /// </summary>
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
             ActivityMonitorWhitelistBlacklistSave();
             SaveList(UploadedList, Upload_Decrypted);
             SaveList(UnknownList, Unknown_Decrypted);
-        }
-
-        /// <summary>
-        /// Encrypts every working copy, so the next start loads the same state.
-        /// </summary>
-        private void Main_FormClosed(object sender, FormClosedEventArgs e)
-        {
             EncryptFile(Whitelist_Decrypted, Whitelist_Encrypted, "YOUR-16-CHAR-KEY");
             EncryptFile(Blacklist_Decrypted, Blacklist_Encrypted, "YOUR-16-CHAR-KEY");
             EncryptFile(Activity_Monitor_Decrypted, Activity_Monitor_Encrypted, "YOUR-16-CHAR-KEY");

@@ -64,7 +64,8 @@ namespace PrivaLio.Tests
             Get<ListView>(form, "Whitelist").Items.Add("/w/two.exe");
             Get<ListView>(form, "Blacklist").Items.Add("/b/one.exe");
             Get<ListView>(form, "ActivityMonitor").Items.Add(new ListViewItem(new[] { "/a/one.exe", "10:00", "Safe", "0 Detected", "Undetected" }));
-            form.Close();
+            Get<MenuItem>(form, "Exit").PerformClick();
+            Pump(300);
             Assert.NotEqual("/w/one.exe", File.ReadAllText(Path.Combine(Root, "config", "PrivaLio", "Whitelist.dat")).Trim());
 
             form = Start(Root);
