@@ -7,6 +7,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Security;
 using System.Security.AccessControl;
+using System.Security.Principal;
 using System.Runtime.InteropServices;
 using System.Linq;
 using System.Text;
@@ -62,7 +63,7 @@ namespace PrivaLio
                 FileSecurity fSecurity = File.GetAccessControl(pathforsetting);
                 // This resets the Everyone entry to allow execute on the quarantined copy, and the
                 // entry carries over when it is renamed back.
-                fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.ExecuteFile, AccessControlType.Allow));
+                fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Allow));
                 File.SetAccessControl(pathforsetting, fSecurity);
                 }
                 catch { }
@@ -93,6 +94,9 @@ namespace PrivaLio
             {
                 ListViewItem it = Blacklist.SelectedItems[0];
                 textBox2.Text = it.SubItems[0].Text;
+                // A quarantined file is deleted under its ".qu" name.
+                if (!File.Exists(textBox2.Text))
+                    textBox2.Text += ".qu";
                 if (File.Exists(textBox2.Text))
                 {
                     try
@@ -205,10 +209,9 @@ namespace PrivaLio
             string[] temp = JsonTrimmed.Split(',');
             foreach (var item in temp)
             {
-                // Only the text up to the second colon is kept as the value. An item with no colon
-                // throws IndexOutOfRangeException, and a repeated key throws ArgumentException
-                // from Dictionary.Add.
-                jsondictionary.Add(item.Split(':')[0], item.Split(':')[1]);
+                // The value is the text after the first colon, and a repeated key keeps its last
+                // value. An item with no colon throws IndexOutOfRangeException.
+                jsondictionary[item.Split(':')[0]] = item.Split(new[] { ':' }, 2)[1];
             }
             return jsondictionary;
         }
@@ -237,8 +240,10 @@ namespace PrivaLio
         private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Item 0 is still the file just sent, because it is removed from the queue only after
-            // this record is written.
-            UploadedList.Items.Add(Uploads.Items[0].Text);
+            // this record is written. A failed upload leaves the queue without being recorded, so
+            // it is queued again when it is next analysed as unknown.
+            if (e.Error == null)
+                UploadedList.Items.Add(Uploads.Items[0].Text);
             TextWriter tw = new StreamWriter(Upload_Decrypted);
             string upT = "";
             foreach (var item in UploadedList.Items)

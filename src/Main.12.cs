@@ -4,6 +4,7 @@ using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Security.AccessControl;
+using System.Security.Principal;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -425,7 +426,7 @@ namespace PrivaLio
             try
             {
                 FileSecurity fSecurity = File.GetAccessControl(file);
-                fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.ExecuteFile, type));
+                fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, type));
                 File.SetAccessControl(file, fSecurity);
             }
             catch { }

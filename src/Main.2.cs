@@ -63,10 +63,9 @@ namespace PrivaLio
             }
 
             // performed:
-            if (File.Exists(Last_Checkup_Encrypted))
+            if (File.Exists(Last_Checkup_Decrypted))
             {
-                // The existence check uses one path and the read uses another. The label is filled
-                // first so its contents can be tested for empty.
+                // The label is filled first so its contents can be tested for empty.
                 label5.Text = File.ReadAllText(Last_Checkup_Decrypted);
                 // An empty file is shown as "never", the same as a missing file.
                 if (label5.Text == "")

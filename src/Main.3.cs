@@ -63,11 +63,10 @@ namespace PrivaLio
             }
 
             // performed:
-            if (File.Exists(Last_Checkup_Encrypted))
+            if (File.Exists(Last_Checkup_Decrypted))
             {
                 // The label is filled from the file first so the empty test below checks the
-                // file's contents. The file that is read is a different path from the one tested
-                // for existence.
+                // file's contents.
                 label5.Text = File.ReadAllText(Last_Checkup_Decrypted);
                 // Empty contents are shown as "never", the same as a missing file.
                 if (label5.Text == "")

@@ -67,9 +67,8 @@ namespace PrivaLio
             }
 
             // performed:
-            if (File.Exists(Last_Checkup_Encrypted))
+            if (File.Exists(Last_Checkup_Decrypted))
             {
-                // The presence of one path gates the read, but the text comes from a second path.
                 // The label is filled first so the empty check can test the file's contents.
                 label5.Text = File.ReadAllText(Last_Checkup_Decrypted);
                 // An empty file counts the same as no file, so the label shows "never" rather than

@@ -43,11 +43,8 @@ namespace PrivaLio {
                 label4.Text = "Chmura: Niepołączono";
                 label4.ForeColor = Color.Red;
             }
-            // Existence is checked on Last_Checkup_Encrypted while the text is read from
-            // Last_Checkup_Decrypted, so the decrypted file must already exist whenever the
-            // encrypted one does, or ReadAllText throws FileNotFoundException and the rest of the
-            // language switch is skipped.
-            if (File.Exists(Last_Checkup_Encrypted) == true) {
+            // Existence is checked on the file that is read, Last_Checkup_Decrypted.
+            if (File.Exists(Last_Checkup_Decrypted) == true) {
                 // The file is read once into label5 only to test for emptiness, and the label text
                 // is then replaced in both branches.
                 label5.Text = File.ReadAllText(Last_Checkup_Decrypted);
@@ -267,9 +264,8 @@ namespace PrivaLio {
                 label4.Text = "Oblak: Odspojen";
                 label4.ForeColor = Color.Red;
             }
-            // Same pairing as the Polish version: the encrypted file gates the read, but the
-            // decrypted one is opened, so both must exist together.
-            if (File.Exists(Last_Checkup_Encrypted) == true) {
+            // Same as the Polish version: the decrypted file gates its own read.
+            if (File.Exists(Last_Checkup_Decrypted) == true) {
                 label5.Text = File.ReadAllText(Last_Checkup_Decrypted);
                 if (label5.Text == "") {
                     label5.Text = "Zadnja Provjera napravljena: Nikad";

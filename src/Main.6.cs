@@ -275,7 +275,7 @@ namespace PrivaLio
                 label4.ForeColor = System.Drawing.Color.Red;
             }
 
-            if (System.IO.File.Exists(Last_Checkup_Encrypted))
+            if (System.IO.File.Exists(Last_Checkup_Decrypted))
             {
                 label5.Text = System.IO.File.ReadAllText(Last_Checkup_Decrypted);
 
@@ -304,7 +304,7 @@ namespace PrivaLio
             BlacklistButton.Text = "Feketelista";
             BlacklistAddButton.Text = "Hozzáad";
             BlacklistRemoveButton.Text = "Eltávolít";
-            ApplyButton.Text = "Osztályozás";
+            ApplyButton.Text = "Érvényesít";
             CheckupButton.Text = "Ellenőrzés";
             WhitelistAddButton.Text = "Hozzáad";
             WhitelistRemoveButton.Text = "Eltávolít";

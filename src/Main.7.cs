@@ -175,21 +175,21 @@ namespace PrivaLio
         {
 
             if (CAMAS.Contains("Undetected")) { label12.Text = "Undetected"; CAMASReport = "Undetected"; }
-            if (CAMAS.Contains("Suspicious")) { label12.Text = "Suspicious"; CAMASReport = "Suspicious"; i++; }
-            if (CAMAS.Contains("Suspicious+")) { label12.Text = "Suspicious+"; CAMASReport = "Suspicious+"; i += 2; }
+            if (CAMAS.Contains("Suspicious") && !CAMAS.Contains("Suspicious+")) { label12.Text = "Suspicious"; CAMASReport = "Suspicious"; i++; }
+            if (CAMAS.Contains("Suspicious+") && !CAMAS.Contains("Suspicious++")) { label12.Text = "Suspicious+"; CAMASReport = "Suspicious+"; i += 2; }
             if (CAMAS.Contains("Suspicious++")) { label12.Text = "Suspicious++"; CAMASReport = "Suspicious++"; i += 3; }
             if (CAMAS.Contains("No Result")) { label12.Text = "Unknown"; CAMASReport = "Unknown"; }
 
-            if (VirusTotal.Contains("0 /")) { label11.Text = "Safe: 100% (0 Detected)"; VirusTotalReport = "0 Detected"; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("1 /")) { label11.Text = "Safe: 98% (1 Detected)"; VirusTotalReport = "1 Detected"; i++; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("2 /")) { label11.Text = "Safe: 96% (2 Detected)"; VirusTotalReport = "2 Detected"; i += 2; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("3 /")) { label11.Text = "Suspicious: 7% (3 Detected)"; VirusTotalReport = "3 Detected"; i += 3; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("4 /")) { label11.Text = "Suspicious: 9% (4 Detected)"; VirusTotalReport = "4 Detected"; i += 4; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("5 /")) { label11.Text = "Suspicious: 11% (5 Detected)"; VirusTotalReport = "5 Detected"; i += 5; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("6 /")) { label11.Text = "Suspicious: 13% (6 Detected)"; VirusTotalReport = "6 Detected"; i += 6; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("7 /")) { label11.Text = "Suspicious: 15% (7 Detected)"; VirusTotalReport = "7 Detected"; i += 7; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("8 /")) { label11.Text = "Suspicious: 17% (8 Detected)"; VirusTotalReport = "8 Detected"; i += 8; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("9 /")) { label11.Text = "Suspicious: 20% (9 Detected)"; VirusTotalReport = "9 Detected"; i += 9; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("0 /")) { label11.Text = "Safe: 100% (0 Detected)"; VirusTotalReport = "0 Detected"; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("1 /")) { label11.Text = "Safe: 98% (1 Detected)"; VirusTotalReport = "1 Detected"; i++; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("2 /")) { label11.Text = "Safe: 96% (2 Detected)"; VirusTotalReport = "2 Detected"; i += 2; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("3 /")) { label11.Text = "Suspicious: 7% (3 Detected)"; VirusTotalReport = "3 Detected"; i += 3; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("4 /")) { label11.Text = "Suspicious: 9% (4 Detected)"; VirusTotalReport = "4 Detected"; i += 4; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("5 /")) { label11.Text = "Suspicious: 11% (5 Detected)"; VirusTotalReport = "5 Detected"; i += 5; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("6 /")) { label11.Text = "Suspicious: 13% (6 Detected)"; VirusTotalReport = "6 Detected"; i += 6; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("7 /")) { label11.Text = "Suspicious: 15% (7 Detected)"; VirusTotalReport = "7 Detected"; i += 7; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("8 /")) { label11.Text = "Suspicious: 17% (8 Detected)"; VirusTotalReport = "8 Detected"; i += 8; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("9 /")) { label11.Text = "Suspicious: 20% (9 Detected)"; VirusTotalReport = "9 Detected"; i += 9; FinalResult.Start(); GetResult.Stop(); }
             if (VirusTotal.Contains("10 /")) { label11.Text = "Suspicious: 22% (10 Detected)"; VirusTotalReport = "10 Detected"; i += 10; FinalResult.Start(); GetResult.Stop(); }
             if (VirusTotal.Contains("11 /")) { label11.Text = "Unsafe: 24% (11 detected)"; VirusTotalReport = "11 Deteceted"; i += 11; FinalResult.Start(); GetResult.Stop(); }
             if (VirusTotal.Contains("12 /")) { label11.Text = "Unsafe: 26% (12 detected)"; VirusTotalReport = "12 Deteceted"; i += 12; FinalResult.Start(); GetResult.Stop(); }
@@ -322,7 +322,8 @@ namespace PrivaLio
             if (SettingsBox.Items.Contains("Language: Hungarian")) { TextOnForm5 = "Hungarian"; }
             if (SettingsBox.Items.Contains("Language: Azerbaijani")) { TextOnForm5 = "Azerbaijani"; }
 
-            TextOnForm3 = "Threat score: " + i;
+            if (i != 100)
+                TextOnForm3 = "Threat score: " + i;
 
         }
     }

@@ -33,7 +33,7 @@ namespace PrivaLio
                     {
                         string mmyfile = textBox2.Text;
                         System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone",
+                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
                         FileSystemRights.ExecuteFile, AccessControlType.Deny));
                         System.IO.File.SetAccessControl(mmyfile, fSecurity);
                     }
@@ -71,7 +71,7 @@ namespace PrivaLio
                             Blacklist.Items.Add(textBox2.Text);
                             string mmyfile = textBox2.Text;
                             System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                            fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone",
+                            fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
                             FileSystemRights.ExecuteFile, AccessControlType.Deny));
                             System.IO.File.SetAccessControl(mmyfile, fSecurity);
                         }
@@ -86,6 +86,7 @@ namespace PrivaLio
 		{
 			foreach (ListViewItem object3 in Blacklist.SelectedItems)
 			{
+				SetExecuteRule(object3.Text, AccessControlType.Allow);
 				Blacklist.Items.Remove(object3);
 			}
 		}
@@ -105,7 +106,7 @@ namespace PrivaLio
                     {
                         string mmyfile = textBox2.Text;
                         System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone",
+                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
                         FileSystemRights.ExecuteFile, AccessControlType.Allow));
                         System.IO.File.SetAccessControl(mmyfile, fSecurity);
                     }
@@ -140,9 +141,9 @@ namespace PrivaLio
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
-				MessageBox.Show(messagenewupdate, "PrivaLio", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(ex.Message, "PrivaLio", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
 		}
@@ -368,12 +369,16 @@ namespace PrivaLio
             {
                 ListViewItem item = SystemCheckup.SelectedItems[0];
                 textBox2.Text = item.SubItems[0].Text;
+                try
+                {
                 File.Delete(textBox2.Text);
 
                 foreach (ListViewItem systemcheckuptransfer in SystemCheckup.SelectedItems)
                 {
                     SystemCheckup.Items.Remove(systemcheckuptransfer);
                 }
+                }
+                catch { }
 
             }
         }
@@ -393,7 +398,7 @@ namespace PrivaLio
                     {
                         string mmyfile = textBox2.Text;
                         System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone",
+                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
                         FileSystemRights.ExecuteFile, AccessControlType.Deny));
                         System.IO.File.SetAccessControl(mmyfile, fSecurity);
                     }
@@ -417,7 +422,7 @@ namespace PrivaLio
                     {
                     string mmyfile = textBox2.Text;
                     System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                    fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone",
+                    fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
                     FileSystemRights.ExecuteFile, AccessControlType.Allow));
                     System.IO.File.SetAccessControl(mmyfile, fSecurity);
                     }
@@ -657,7 +662,7 @@ namespace PrivaLio
                 }}
                else
                {
-               label5.Text = downloadupdate;
+               BeginInvoke(new MethodInvoker(delegate { label5.Text = downloadupdate; }));
                using (var client = new WebClient())
                {
                client.DownloadFile(url,
@@ -670,6 +675,7 @@ namespace PrivaLio
         {
                 if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\applyshell.cse") == true)
                 {
+                System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\csshell.exe");
                 System.IO.File.Move(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\csshell._xe", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\csshell.exe");
                 Process.Start(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\csshell.exe");
                 }

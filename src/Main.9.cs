@@ -64,9 +64,9 @@ namespace PrivaLio
                 // N, so the final tick reaches 100 %.
                 CheckupAllFiles2.Items.Add(CheckupAllFiles.Text);
                 string CheckFileBasename = Path.GetFileNameWithoutExtension(CheckupAllFiles.Text);
-                // Paths under winsxs are only counted and never checked. This prefix test is
-                // case-sensitive and fixed to drive C.
-                if (!CheckupAllFiles.Text.StartsWith("C:\\Windows\\winsxs\\"))
+                // Paths under winsxs are only counted and never checked. This prefix test ignores
+                // case and is fixed to drive C.
+                if (!CheckupAllFiles.Text.StartsWith("C:\\Windows\\winsxs\\", StringComparison.OrdinalIgnoreCase))
                 {
                     DateTime creation = File.GetCreationTime(CheckupAllFiles.Text);
                     // Only files created within the last 30 days go any further. Older files are
@@ -500,8 +500,8 @@ namespace PrivaLio
             }
         }
         /// <summary>
-        /// The entries are removed from the monitor before the delete. If File.Delete fails, the
-        /// error is swallowed and the entries are already gone.
+        /// The entries are removed from the monitor after the delete. If File.Delete fails, the
+        /// error is swallowed and the entries stay.
         /// </summary>
         private void AMDObject_Click(object sender, EventArgs e)
         {
@@ -513,11 +513,11 @@ namespace PrivaLio
                 {
                     try
                     {
+                        File.Delete(textBox2.Text);
                         foreach (ListViewItem oitem in ActivityMonitor.SelectedItems)
                         {
                             ActivityMonitor.Items.Remove(oitem);
                         }
-                        File.Delete(textBox2.Text);
                     }
                     catch { }
                 }
@@ -636,7 +636,7 @@ namespace PrivaLio
                     FileSecurity FPlusEXE = File.GetAccessControl(textboxTextQuarantineExtension);
                     // ResetAccessRule replaces every Everyone rule of the same allow type with
                     // execute-only.
-                    FPlusEXE.ResetAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.ExecuteFile, AccessControlType.Allow));
+                    FPlusEXE.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Allow));
                     File.SetAccessControl(textboxTextQuarantineExtension, FPlusEXE);
                     }
                     catch { }
@@ -658,8 +658,8 @@ namespace PrivaLio
             }
         }
         /// <summary>
-        /// The delete acts on the plain path, not the ".qu" name. A quarantined file is therefore
-        /// not found, and only its entry is removed.
+        /// The delete acts on the plain path, or on the ".qu" name of a quarantined file. Where
+        /// neither exists, only the entry is removed.
         /// </summary>
         private void BlacklistDeleteObject_Click(object sender, EventArgs e)
         {
@@ -667,6 +667,8 @@ namespace PrivaLio
             {
                 ListViewItem item = Blacklist.SelectedItems[0];
                 textBox2.Text = item.SubItems[0].Text;
+                if (!File.Exists(textBox2.Text))
+                    textBox2.Text += ".qu";
                 if (File.Exists(textBox2.Text))
                 {
                     try

@@ -51,7 +51,7 @@ namespace PrivaLio
                 label4.Text = "Cloud: Qoşulmayıb";
                 label4.ForeColor = System.Drawing.Color.Red;
             }
-            if (File.Exists(Last_Checkup_Encrypted))
+            if (File.Exists(Last_Checkup_Decrypted))
             {
                 label5.Text = File.ReadAllText(Last_Checkup_Decrypted);
                 if (label5.Text == "")
@@ -410,7 +410,13 @@ namespace PrivaLio
                                 break;
 
                             case 6:
-                                name = "Windows Vista";
+                                if (versions.Version.Minor == 0)
+                                    name = "Windows Vista";
+                                else
+                                    if (versions.Version.Minor == 1)
+                                    name = "Windows 7";
+                                else
+                                    name = "Windows 8";
                                 OSInfo.Text = "Require";
                                 break;
                         }
@@ -586,7 +592,7 @@ namespace PrivaLio
                     try
                     {
                         Process.Start(strProcessStartInfo);
-                        File.Create(Perform_Checkup);
+                        File.Create(Perform_Checkup).Close();
                         Application.Exit();
                     }
                     catch
@@ -600,7 +606,7 @@ namespace PrivaLio
             {
                 if (MessageBox.Show(startcheckup, "PrivaLio", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    File.Create(Perform_Checkup);
+                    File.Create(Perform_Checkup).Close();
                     Application.Restart();
                     Application.Exit();
                 }
@@ -623,7 +629,7 @@ namespace PrivaLio
                         var AddUplItem = Whitelist.Items.Add(textBox2.Text);
                         string fileName = textBox2.Text;
                         FileSecurity fSecurity = File.GetAccessControl(fileName);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.ExecuteFile, AccessControlType.Allow));
+                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Allow));
                         File.SetAccessControl(fileName, fSecurity);
                     }
                 }
@@ -658,7 +664,7 @@ namespace PrivaLio
                         var AddUplItem = Blacklist.Items.Add(textBox2.Text);
                         string fileName = textBox2.Text;
                         FileSecurity fSecurity = File.GetAccessControl(fileName);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule("Everyone", FileSystemRights.ExecuteFile, AccessControlType.Deny));
+                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Deny));
                         File.SetAccessControl(fileName, fSecurity);
                     }
                 }
@@ -673,6 +679,7 @@ namespace PrivaLio
         {
             foreach (ListViewItem item in Blacklist.SelectedItems)
             {
+                SetExecuteRule(item.Text, AccessControlType.Allow);
                 Blacklist.Items.Remove(item);
             }
         }

@@ -149,10 +149,8 @@ namespace PrivaLio
                 label4.ForeColor = System.Drawing.Color.Red;
             }
 
-            // Existence is checked on the encrypted path, but the text is read from the decrypted
-            // path. If the decrypted file is missing at that point, ReadAllText throws
-            // FileNotFoundException out of this method.
-            if (File.Exists(Last_Checkup_Encrypted) == true)
+            // Existence is checked on the decrypted path, the one the text is read from.
+            if (File.Exists(Last_Checkup_Decrypted) == true)
             {
                 // The label is used as a temporary holder for the file content, so it can be
                 // tested for emptiness.
@@ -344,7 +342,7 @@ namespace PrivaLio
                 ProtectionStatus.ForeColor = System.Drawing.Color.LightSeaGreen;
                 ProtectionStatus.Text = "PrivaLio kaitseb arvutit";
                 ProtectButton.Text = "Ära kaitse";
-                Protect.Text = "Ära Ära kaitse";
+                Protect.Text = "Ära kaitse";
                 pictureBox5.Image = PrivaLio.Properties.Resources.Protected;
             }
             else
@@ -374,9 +372,8 @@ namespace PrivaLio
                 label4.ForeColor = System.Drawing.Color.Red;
             }
 
-            // Same file precondition as in EnglishLanguage: the decrypted file must exist whenever
-            // the encrypted one does.
-            if (File.Exists(Last_Checkup_Encrypted) == true)
+            // Same file check as in EnglishLanguage.
+            if (File.Exists(Last_Checkup_Decrypted) == true)
             {
                 label5.Text = System.IO.File.ReadAllText(Last_Checkup_Decrypted);
 

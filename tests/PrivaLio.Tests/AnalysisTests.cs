@@ -142,12 +142,12 @@ namespace PrivaLio.Tests
                 Click(form, "ProtectButton_Click");
                 string[][] cases =
                 {
-                    new[] { "0 / 48", "Undetected", "Safe" },
-                    new[] { "1 / 48", "Undetected", "Safe" },
-                    new[] { "5 / 48", "Suspicious", "Suspicious" },
-                    new[] { "41 / 48", "Suspicious++", "Unsafe" },
-                    new[] { "File not found", "No Result", "Unknown" },
-                    new[] { "2 / 48", "Undetected", "Safe" },
+                    new[] { "0 / 48", "Undetected", "Safe", "Threat score: 0" },
+                    new[] { "1 / 48", "Undetected", "Safe", "Threat score: 1" },
+                    new[] { "5 / 48", "Suspicious", "Suspicious", "Threat score: 6" },
+                    new[] { "41 / 48", "Suspicious++", "Unsafe", "Threat score: 44" },
+                    new[] { "File not found", "No Result", "Unknown", "N/A" },
+                    new[] { "2 / 48", "Undetected", "Safe", "Threat score: 2" },
                 };
                 foreach (string[] c in cases)
                 {
@@ -156,6 +156,7 @@ namespace PrivaLio.Tests
                     Set(form, "VirusTotal", c[0]);
                     Set(form, "CAMAS", c[1]);
                     Call(form, "GetResult_Tick", form, EventArgs.Empty);
+                    Assert.Equal(c[3], Get<string>(form, "TextOnForm3"));
                     Call(form, "FinalResult_Tick", form, EventArgs.Empty);
                     Assert.Equal(c[2], monitor.Items[monitor.Items.Count - 1].SubItems[2].Text);
                     Assert.Equal(0, Get<int>(form, "i"));

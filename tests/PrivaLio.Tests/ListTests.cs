@@ -72,6 +72,15 @@ namespace PrivaLio.Tests
                 Click(form, "BlacklistDeleteButton_Click");
                 Assert.False(File.Exists(file));
                 Assert.Empty(blacklist.Items);
+
+                // A quarantined file is deleted under its .qu name.
+                file = Sample("quarantined.exe");
+                blacklist.Items.Add(file);
+                Select(blacklist, 0);
+                Click(form, "BlacklistQuarantineButton_Click");
+                Click(form, "BlacklistDeleteButton_Click");
+                Assert.False(File.Exists(file + ".qu"));
+                Assert.Empty(blacklist.Items);
             }
             finally { form.Close(); }
         }

@@ -39,8 +39,12 @@ namespace PrivaLio.Tests
             Assert.True(Get<Panel>(form, "SettingsPanel").Visible);
             Get<CheckBox>(form, "SilentModeCheckbox").Checked = true;
             Get<ComboBox>(form, "comboBox1").SelectedItem = "German";
+            // A last-checkup file whose working copy is missing reads as no checkup.
+            string data = Path.Combine(Root, "config", "PrivaLio");
+            File.Copy(Path.Combine(data, "Uploaded.dat"), Path.Combine(data, "LastCheckup.dat"));
             Click(form, "ApplyButton_Click");
             Assert.Equal("PrivaLio schützt Ihren Computer", Get<Label>(form, "ProtectionStatus").Text);
+            Assert.Equal("Letzte Untersuchung durchgeführt: Niemals", Get<Label>(form, "label5").Text);
             Call(form, "Exit_Click", form, System.EventArgs.Empty);
             Pump(300);
 

@@ -68,6 +68,11 @@ namespace PrivaLio.Tests
                 string file = NewObject();
                 Upload(form, file);
                 Assert.DoesNotContain(Main.GetMD5HashFromFile2(file), Helpers.Cloud.Uploaded);
+                Assert.DoesNotContain(file, Get<ListBox>(form, "UploadedList").Items.Cast<string>());
+                var report = (System.Collections.Generic.Dictionary<string, string>)Call(form, "ParseJSON",
+                    "{\"scans\":{\"A\":{\"detected\":true,\"result\":\"x\"},\"B\":{\"detected\":false,\"result\":null}},\"permalink\":\"http://host/abc\",\"result\":1}");
+                Assert.Equal("1", report["result"]);
+                Assert.Equal("http://host/abc", report["permalink"]);
                 Assert.Equal(new[] { "result", "scan_id" }, Call(form, "ParseJSON", "{\"result\":1,\"scan_id\":\"abc\"}") is System.Collections.Generic.Dictionary<string, string> json ? json.Keys.ToArray() : null);
             }
             finally { form.Close(); }
@@ -94,9 +99,9 @@ namespace PrivaLio.Tests
                 Assert.Equal("newer build", File.ReadAllText(download));
                 Assert.Contains("MOVE /Y", File.ReadAllText(batch));
 
-                // The stand-in not running: the box says what the code's catch says.
+                // The stand-in not running: the box shows the error, not an update.
                 Set(form, "url", "http://127.0.0.1:1/update");
-                Assert.Equal("PrivaLio: New Update is available", Dialog(() => Click(form, "Updates_Click")));
+                Assert.NotEqual("PrivaLio: New Update is available", Dialog(() => Click(form, "Updates_Click")));
             }
             finally { Publish(""); form.Close(); }
         }
@@ -111,6 +116,15 @@ namespace PrivaLio.Tests
                 Get<CheckBox>(form, "ShellIntegrationCheckbox").Checked = true;
                 Click(form, "ApplyButton_Click");
                 PumpUntil(() => File.Exists(Path.Combine(data, "csshell.exe")));
+                // Turned off and on again, the shell part is fetched again over the one there.
+                var worker = Get<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1");
+                PumpUntil(() => !worker.IsBusy);
+                Get<CheckBox>(form, "ShellIntegrationCheckbox").Checked = false;
+                Click(form, "ApplyButton_Click");
+                Get<CheckBox>(form, "ShellIntegrationCheckbox").Checked = true;
+                Click(form, "ApplyButton_Click");
+                PumpUntil(() => !worker.IsBusy);
+                Assert.False(File.Exists(Path.Combine(data, "csshell._xe")));
 
                 string file = NewObject();
                 var shell = System.Diagnostics.Process.Start("mono", "\"" + Path.Combine(data, "csshell.exe") + "\" \"" + file + "\"");
