@@ -310,7 +310,7 @@ namespace PrivaLio
         }
 
 
-        public static string GetMD5HashFromFile2(string filename)
+        public static string GetMD5HashFromFile(string filename)
         {
             using (var md5 = new MD5CryptoServiceProvider())
             {

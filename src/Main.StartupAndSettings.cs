@@ -310,7 +310,7 @@ namespace PrivaLio
                 string report = "No Result", verdict = "No Result";
                 try
                 {
-                    string md5 = GetMD5HashFromFile2(file);
+                    string md5 = GetMD5HashFromFile(file);
                     using (WebClient client = new WebClient())
                     {
                         try

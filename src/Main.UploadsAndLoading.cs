@@ -368,7 +368,7 @@ namespace PrivaLio
             {
                 ListViewItem it = ActivityMonitor.SelectedItems[0];
                 textBox2.Text = it.SubItems[0].Text;
-                nictatechmd5 = GetMD5HashFromFile2(textBox2.Text);
+                nictatechmd5 = GetMD5HashFromFile(textBox2.Text);
                 // The MD5 hash is appended to the search query, and the page opens in the default
                 // browser.
                 System.Diagnostics.Process.Start("http://www.nictasoft.com/ace/dbsearch.php?md5=" + nictatechmd5);

@@ -116,7 +116,7 @@ namespace PrivaLio.Tests
                 Record.Exception(() => Click(form, "AMLVa_Click"));
                 Assert.Equal(Main.GetSHA1HashFromFile(first), Get<string>(form, "valkyriesha1"));
                 Record.Exception(() => Click(form, "AMNi_Click"));
-                Assert.Equal(Main.GetMD5HashFromFile2(first), Get<string>(form, "nictatechmd5"));
+                Assert.Equal(Main.GetMD5HashFromFile(first), Get<string>(form, "nictatechmd5"));
 
                 Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(CloudData, "../../../../../../stubs/openers")) + ":" + path);
                 Environment.SetEnvironmentVariable("OPENERS_LOG", log);

@@ -39,7 +39,7 @@ namespace PrivaLio.Tests
             Click(form, "ApplyButton_Click");
             string file = NewObject();
             Upload(form, file);
-            Assert.Contains(Main.GetMD5HashFromFile2(file), Helpers.Cloud.Uploaded);
+            Assert.Contains(Main.GetMD5HashFromFile(file), Helpers.Cloud.Uploaded);
             Assert.Equal("Uploads: 0", Get<LinkLabel>(form, "linkLabel1").Text);
             form.Close();
 
@@ -67,7 +67,7 @@ namespace PrivaLio.Tests
                 Set(form, "APIKey", "wrong-key");
                 string file = NewObject();
                 Upload(form, file);
-                Assert.DoesNotContain(Main.GetMD5HashFromFile2(file), Helpers.Cloud.Uploaded);
+                Assert.DoesNotContain(Main.GetMD5HashFromFile(file), Helpers.Cloud.Uploaded);
                 Assert.DoesNotContain(file, Get<ListBox>(form, "UploadedList").Items.Cast<string>());
                 var report = (System.Collections.Generic.Dictionary<string, string>)Call(form, "ParseJSON",
                     "{\"scans\":{\"A\":{\"detected\":true,\"result\":\"x\"},\"B\":{\"detected\":false,\"result\":null}},\"permalink\":\"http://host/abc\",\"result\":1}");
