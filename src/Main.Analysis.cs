@@ -87,9 +87,7 @@ namespace PrivaLio
                             string Info = listBoxlisamine1.Text;
                             FileVersionInfo fileVersion = FileVersionInfo.GetVersionInfo(Info);
                             string Name = fileVersion.ProductName;
-
-                            FileVersionInfo fileVersionInfo = FileVersionInfo.GetVersionInfo(Info);
-                            string Company = fileVersionInfo.CompanyName;
+                            string Company = fileVersion.CompanyName;
 
                             string WhitelistName = Name + Company;
 
@@ -285,8 +283,7 @@ namespace PrivaLio
                     var item = Uploads.FindItemWithText(listBox1.Text);
                     if (item == null) 
                     {
-                        ListViewItem lvi;
-                                lvi = Uploads.Items.Add(listBox1.Text);
+                        ListViewItem lvi = Uploads.Items.Add(listBox1.Text);
                                 lvi.SubItems.Add("Queued");
                                 linkLabel1.Text = "Uploads: " + Uploads.Items.Count;
                     }

@@ -145,18 +145,13 @@ namespace PrivaLio
                 }
                 // Worked example: with 37 processed and label13 = 150, 37 * 100 / 150 = 24.67.
                 // Math.Ceiling shows 25 %, and the bar value is 25.
-                int LISTCHECKPROGRESS = CheckupAllFiles2.Items.Count;
-                string LISTCHECKPROGRESSmax = label13.Text;
                 // label13 holds the total queued count written by ListFiles.
-                int LISTCHECKPROGRESSmaxxC = Convert.ToInt32(LISTCHECKPROGRESSmax);
-                double LISTCHECKPROGRESSPercentage = ((double)(LISTCHECKPROGRESS * 100) / LISTCHECKPROGRESSmaxxC);
-                label5.Text = checkupclassifying + CheckupAllFiles2.Items.Count.ToString() + " / " + label13.Text + " (" + Math.Ceiling(LISTCHECKPROGRESSPercentage) + " %) - " + Path.GetFileName(CheckupAllFiles.Text);
+                double percentage = (double)(CheckupAllFiles2.Items.Count * 100) / Convert.ToInt32(label13.Text);
+                label5.Text = checkupclassifying + CheckupAllFiles2.Items.Count.ToString() + " / " + label13.Text + " (" + Math.Ceiling(percentage) + " %) - " + Path.GetFileName(CheckupAllFiles.Text);
                 // Routing the value through label14 turns the rounded percentage into an int for
                 // progressBar1. Since processed never exceeds the total, it stays within 0 to 100.
-                label14.Text = Math.Ceiling(LISTCHECKPROGRESSPercentage).ToString();
-                string label14value = label14.Text;
-                int trueValue14 = Convert.ToInt32(label14value);
-                progressBar1.Value = trueValue14;
+                label14.Text = Math.Ceiling(percentage).ToString();
+                progressBar1.Value = Convert.ToInt32(label14.Text);
                 // Remove by value drops the first matching entry, which is the one selected at
                 // index 0. The next tick then picks up the following path.
                 CheckupAllFiles.Items.Remove(CheckupAllFiles.Text);
@@ -489,7 +484,7 @@ namespace PrivaLio
                 ListViewItem YtW = Blacklist.FindItemWithText(textBox2.Text);
                 if (YtW == null)
                 {
-                    ListViewItem row = Blacklist.Items.Add(textBox2.Text);
+                    Blacklist.Items.Add(textBox2.Text);
                     // A file already quarantined under the ".qu" name is left alone, as the other
                     // quarantine handlers do; the Blacklist entry has been added by then.
                     if (File.Exists(textBox2.Text) && !File.Exists(textBox2.Text + ".qu"))
@@ -550,7 +545,7 @@ namespace PrivaLio
                         if (!File.Exists(textBox2.Text + ".qu"))
                         {
                             File.Move(textBox2.Text, textBox2.Text + ".qu");
-                            ListViewItem row = Blacklist.Items.Add(textBox2.Text);
+                            Blacklist.Items.Add(textBox2.Text);
                             foreach (ListViewItem oitem in Whitelist.SelectedItems)
                             {
                                 Whitelist.Items.Remove(oitem);
@@ -695,7 +690,6 @@ namespace PrivaLio
         /// </summary>
         private void WhitelistQuarantineButton_Click(object sender, EventArgs e)
         {
-            Button WhlQnB = sender as Button;
             if (Whitelist.SelectedItems.Count > 0)
             {
                 ListViewItem item = Whitelist.SelectedItems[0];
@@ -708,7 +702,7 @@ namespace PrivaLio
                         if (!File.Exists(textBox2.Text + ".qu"))
                         {
                             File.Move(textBox2.Text, textBox2.Text + ".qu");
-                            ListViewItem row = Blacklist.Items.Add(textBox2.Text);
+                            Blacklist.Items.Add(textBox2.Text);
                             foreach (ListViewItem oitem in Whitelist.SelectedItems)
                             {
                                 Whitelist.Items.Remove(oitem);
@@ -730,7 +724,6 @@ namespace PrivaLio
         /// </summary>
         private void WhitelistDeleteButton_Click(object sender, EventArgs e)
         {
-            Button WhlDeleteB = sender as Button;
             if (Whitelist.SelectedItems.Count > 0)
             {
                 ListViewItem item = Whitelist.SelectedItems[0];

@@ -61,7 +61,7 @@ namespace PrivaLio
                 string myfile = FileAdder.FileName;
                 try
                 {
-                    string content2 = File.ReadAllText(myfile);
+                    File.ReadAllText(myfile);
                     textBox2.Text = FileAdder.FileName;
 
                     ListViewItem Finder = Blacklist.FindItemWithText(textBox2.Text);

@@ -457,7 +457,6 @@ namespace PrivaLio
                 {
                     using (var QDecrypted_Blacklist = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\Shell.cse", FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
-                        var str = new List<string>();
                         using (var QBlack_Object = new StreamReader(QDecrypted_Blacklist))
                         {
                             string black_object;
@@ -621,12 +620,12 @@ namespace PrivaLio
                 var file = FileAdder.FileName;
                 try
                 {
-                    var text = File.ReadAllText(file);
+                    File.ReadAllText(file);
                     textBox2.Text = FileAdder.FileName;
                     var item = Whitelist.FindItemWithText(textBox2.Text);
                     if (item == null)
                     {
-                        var AddUplItem = Whitelist.Items.Add(textBox2.Text);
+                        Whitelist.Items.Add(textBox2.Text);
                         string fileName = textBox2.Text;
                         FileSecurity fSecurity = File.GetAccessControl(fileName);
                         fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Allow));
@@ -656,12 +655,12 @@ namespace PrivaLio
                 var file = FileAdder.FileName;
                 try
                 {
-                    var text = File.ReadAllText(file);
+                    File.ReadAllText(file);
                     textBox2.Text = FileAdder.FileName;
                     var item = Blacklist.FindItemWithText(textBox2.Text);
                     if (item == null)
                     {
-                        var AddUplItem = Blacklist.Items.Add(textBox2.Text);
+                        Blacklist.Items.Add(textBox2.Text);
                         string fileName = textBox2.Text;
                         FileSecurity fSecurity = File.GetAccessControl(fileName);
                         fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Deny));

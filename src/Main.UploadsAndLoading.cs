@@ -26,7 +26,6 @@ namespace PrivaLio
         /// </summary>
         private void BlacklistQuarantineButton_Click(object sender, EventArgs e)
         {
-            Button item = sender as Button;
             if (Blacklist.SelectedItems.Count > 0)
             {
                 ListViewItem it = Blacklist.SelectedItems[0];
@@ -50,7 +49,6 @@ namespace PrivaLio
         /// </summary>
         private void BlacklistRestoreButton_Click(object sender, EventArgs e)
         {
-            Button item = sender as Button;
             if (Blacklist.SelectedItems.Count > 0)
             {
                 ListViewItem it = Blacklist.SelectedItems[0];
@@ -89,7 +87,6 @@ namespace PrivaLio
         /// </summary>
         private void BlacklistDeleteButton_Click(object sender, EventArgs e)
         {
-            Button item = sender as Button;
             if (Blacklist.SelectedItems.Count > 0)
             {
                 ListViewItem it = Blacklist.SelectedItems[0];
@@ -136,13 +133,10 @@ namespace PrivaLio
             WebClient client = new WebClient();
             client.QueryString = outgoingGetValues;
 
-            // This is the same client instance, so the query string set above applies to this
-            // upload.
-            WebClient web = client;
-            web.Headers.Add("Content-type", "binary/octet-stream");
+            client.Headers.Add("Content-type", "binary/octet-stream");
 
             // Convert and send file to VT.
-            byte[] rawresponse = web.UploadFile(scan, "POST", filetosubmit);
+            byte[] rawresponse = client.UploadFile(scan, "POST", filetosubmit);
 
             // Parse JSon response.
             Dictionary<string, string> jsonreponse = ParseJSON(Encoding.Default.GetString(rawresponse));
@@ -461,7 +455,7 @@ namespace PrivaLio
                 try
                 {
                     // Read file content
-                    string text = System.IO.File.ReadAllText(path);
+                    System.IO.File.ReadAllText(path);
 
                     // Add the path in the textbox.
                     textBox2.Text = FileAdder.FileName;
@@ -570,10 +564,9 @@ namespace PrivaLio
                 SettingsBox.Items.Clear();
                 TextReader fileRead = new StreamReader(Settings_Decrypted);
                 // Split each entry onto a new line for the listview.
-                string[] lines = null;
                 // Settings are stored as one comma-separated string, and the empty entry left by
                 // the trailing comma is skipped.
-                lines = fileRead.ReadToEnd().Split(',');
+                string[] lines = fileRead.ReadToEnd().Split(',');
                 fileRead.Close();
                 fileRead.Dispose();
 
