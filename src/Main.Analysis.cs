@@ -173,64 +173,64 @@ namespace PrivaLio
         {
 
             if (CAMAS.Contains("Undetected")) { label12.Text = "Undetected"; CAMASReport = "Undetected"; }
-            if (CAMAS.Contains("Suspicious") && !CAMAS.Contains("Suspicious+")) { label12.Text = "Suspicious"; CAMASReport = "Suspicious"; i++; }
-            if (CAMAS.Contains("Suspicious+") && !CAMAS.Contains("Suspicious++")) { label12.Text = "Suspicious+"; CAMASReport = "Suspicious+"; i += 2; }
-            if (CAMAS.Contains("Suspicious++")) { label12.Text = "Suspicious++"; CAMASReport = "Suspicious++"; i += 3; }
+            if (CAMAS.Contains("Suspicious") && !CAMAS.Contains("Suspicious+")) { label12.Text = "Suspicious"; CAMASReport = "Suspicious"; threatScore++; }
+            if (CAMAS.Contains("Suspicious+") && !CAMAS.Contains("Suspicious++")) { label12.Text = "Suspicious+"; CAMASReport = "Suspicious+"; threatScore += 2; }
+            if (CAMAS.Contains("Suspicious++")) { label12.Text = "Suspicious++"; CAMASReport = "Suspicious++"; threatScore += 3; }
             if (CAMAS.Contains("No Result")) { label12.Text = "Unknown"; CAMASReport = "Unknown"; }
 
             if (VirusTotal.StartsWith("0 /")) { label11.Text = "Safe: 100% (0 Detected)"; VirusTotalReport = "0 Detected"; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("1 /")) { label11.Text = "Safe: 98% (1 Detected)"; VirusTotalReport = "1 Detected"; i++; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("2 /")) { label11.Text = "Safe: 96% (2 Detected)"; VirusTotalReport = "2 Detected"; i += 2; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("3 /")) { label11.Text = "Suspicious: 7% (3 Detected)"; VirusTotalReport = "3 Detected"; i += 3; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("4 /")) { label11.Text = "Suspicious: 9% (4 Detected)"; VirusTotalReport = "4 Detected"; i += 4; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("5 /")) { label11.Text = "Suspicious: 11% (5 Detected)"; VirusTotalReport = "5 Detected"; i += 5; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("6 /")) { label11.Text = "Suspicious: 13% (6 Detected)"; VirusTotalReport = "6 Detected"; i += 6; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("7 /")) { label11.Text = "Suspicious: 15% (7 Detected)"; VirusTotalReport = "7 Detected"; i += 7; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("8 /")) { label11.Text = "Suspicious: 17% (8 Detected)"; VirusTotalReport = "8 Detected"; i += 8; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.StartsWith("9 /")) { label11.Text = "Suspicious: 20% (9 Detected)"; VirusTotalReport = "9 Detected"; i += 9; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("10 /")) { label11.Text = "Suspicious: 22% (10 Detected)"; VirusTotalReport = "10 Detected"; i += 10; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("11 /")) { label11.Text = "Unsafe: 24% (11 detected)"; VirusTotalReport = "11 Deteceted"; i += 11; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("12 /")) { label11.Text = "Unsafe: 26% (12 detected)"; VirusTotalReport = "12 Deteceted"; i += 12; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("13 /")) { label11.Text = "Unsafe: 28% (13 detected)"; VirusTotalReport = "13 Deteceted"; i += 13; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("14 /")) { label11.Text = "Unsafe: 30% (14 detected)"; VirusTotalReport = "14 Deteceted"; i += 14; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("15 /")) { label11.Text = "Unsafe: 33% (15 detected)"; VirusTotalReport = "15 Deteceted"; i += 15; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("16 /")) { label11.Text = "Unsafe: 35% (16 detected)"; VirusTotalReport = "16 Deteceted"; i += 16; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("17 /")) { label11.Text = "Unsafe: 37% (17 detected)"; VirusTotalReport = "17 Deteceted"; i += 17; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("18 /")) { label11.Text = "Unsafe: 39% (18 detected)"; VirusTotalReport = "18 Deteceted"; i += 18; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("19 /")) { label11.Text = "Unsafe: 41% (19 detected)"; VirusTotalReport = "19 Deteceted"; i += 19; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("20 /")) { label11.Text = "Unsafe: 43% (20 detected)"; VirusTotalReport = "20 Deteceted"; i += 20; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("21 /")) { label11.Text = "Unsafe: 46% (21 detected)"; VirusTotalReport = "21 Deteceted"; i += 21; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("22 /")) { label11.Text = "Unsafe: 48% (22 detected)"; VirusTotalReport = "22 Deteceted"; i += 22; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("23 /")) { label11.Text = "Unsafe: 50% (23 detected)"; VirusTotalReport = "23 Deteceted"; i += 23; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("24 /")) { label11.Text = "Unsafe: 52% (24 detected)"; VirusTotalReport = "24 Deteceted"; i += 24; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("25 /")) { label11.Text = "Unsafe: 54% (25 detected)"; VirusTotalReport = "25 Deteceted"; i += 25; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("26 /")) { label11.Text = "Unsafe: 57% (26 detected)"; VirusTotalReport = "26 Deteceted"; i += 26; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("27 /")) { label11.Text = "Unsafe: 59% (27 detected)"; VirusTotalReport = "27 Deteceted"; i += 27; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("28 /")) { label11.Text = "Unsafe: 61% (28 detected)"; VirusTotalReport = "28 Deteceted"; i += 28; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("29 /")) { label11.Text = "Unsafe: 63% (29 detected)"; VirusTotalReport = "29 Deteceted"; i += 29; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("30 /")) { label11.Text = "Unsafe: 65% (30 detected)"; VirusTotalReport = "30 Deteceted"; i += 30; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("31 /")) { label11.Text = "Unsafe: 67% (31 detected)"; VirusTotalReport = "31 Deteceted"; i += 31; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("32 /")) { label11.Text = "Unsafe: 70% (32 detected)"; VirusTotalReport = "32 Deteceted"; i += 32; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("33 /")) { label11.Text = "Unsafe: 72% (33 detected)"; VirusTotalReport = "33 Deteceted"; i += 33; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("34 /")) { label11.Text = "Unsafe: 74% (34 detected)"; VirusTotalReport = "34 Deteceted"; i += 34; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("35 /")) { label11.Text = "Unsafe: 76% (35 detected)"; VirusTotalReport = "35 Deteceted"; i += 35; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("36 /")) { label11.Text = "Unsafe: 78% (36 detected)"; VirusTotalReport = "36 Deteceted"; i += 36; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("37 /")) { label11.Text = "Unsafe: 80% (37 detected)"; VirusTotalReport = "37 Deteceted"; i += 37; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("38 /")) { label11.Text = "Unsafe: 83% (38 detected)"; VirusTotalReport = "38 Deteceted"; i += 38; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("39 /")) { label11.Text = "Unsafe: 85% (39 detected)"; VirusTotalReport = "39 Deteceted"; i += 39; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("40 /")) { label11.Text = "Unsafe: 87% (40 detected)"; VirusTotalReport = "40 Deteceted"; i += 40; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("41 /")) { label11.Text = "Unsafe: 89% (41 detected)"; VirusTotalReport = "41 Deteceted"; i += 41; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("42 /")) { label11.Text = "Unsafe: 91% (42 detected)"; VirusTotalReport = "42 Deteceted"; i += 42; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("43 /")) { label11.Text = "Unsafe: 93% (43 detected)"; VirusTotalReport = "43 Deteceted"; i += 43; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("44 /")) { label11.Text = "Unsafe: 96% (44 detected)"; VirusTotalReport = "44 Deteceted"; i += 44; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("45 /")) { label11.Text = "Unsafe: 98% (45 detected)"; VirusTotalReport = "45 Deteceted"; i += 45; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("46 /")) { label11.Text = "Unsafe: 99% (46 detected)"; VirusTotalReport = "46 Deteceted"; i += 46; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("47 /")) { label11.Text = "Unsafe: 100% (47 detected)"; VirusTotalReport = "47 Deteceted"; i += 47; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("48 /")) { label11.Text = "Unsafe: 100% (48 detected)"; VirusTotalReport = "48 Deteceted"; i += 48; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("File not found")) { label11.Text = "Unknown"; VirusTotalReport = "Unknown"; i = 100; FinalResult.Start(); GetResult.Stop(); }
-            if (VirusTotal.Contains("No Result")) { label11.Text = "Unknown"; VirusTotalReport = "Unknown"; i = 100; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("1 /")) { label11.Text = "Safe: 98% (1 Detected)"; VirusTotalReport = "1 Detected"; threatScore++; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("2 /")) { label11.Text = "Safe: 96% (2 Detected)"; VirusTotalReport = "2 Detected"; threatScore += 2; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("3 /")) { label11.Text = "Suspicious: 7% (3 Detected)"; VirusTotalReport = "3 Detected"; threatScore += 3; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("4 /")) { label11.Text = "Suspicious: 9% (4 Detected)"; VirusTotalReport = "4 Detected"; threatScore += 4; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("5 /")) { label11.Text = "Suspicious: 11% (5 Detected)"; VirusTotalReport = "5 Detected"; threatScore += 5; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("6 /")) { label11.Text = "Suspicious: 13% (6 Detected)"; VirusTotalReport = "6 Detected"; threatScore += 6; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("7 /")) { label11.Text = "Suspicious: 15% (7 Detected)"; VirusTotalReport = "7 Detected"; threatScore += 7; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("8 /")) { label11.Text = "Suspicious: 17% (8 Detected)"; VirusTotalReport = "8 Detected"; threatScore += 8; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.StartsWith("9 /")) { label11.Text = "Suspicious: 20% (9 Detected)"; VirusTotalReport = "9 Detected"; threatScore += 9; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("10 /")) { label11.Text = "Suspicious: 22% (10 Detected)"; VirusTotalReport = "10 Detected"; threatScore += 10; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("11 /")) { label11.Text = "Unsafe: 24% (11 detected)"; VirusTotalReport = "11 Deteceted"; threatScore += 11; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("12 /")) { label11.Text = "Unsafe: 26% (12 detected)"; VirusTotalReport = "12 Deteceted"; threatScore += 12; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("13 /")) { label11.Text = "Unsafe: 28% (13 detected)"; VirusTotalReport = "13 Deteceted"; threatScore += 13; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("14 /")) { label11.Text = "Unsafe: 30% (14 detected)"; VirusTotalReport = "14 Deteceted"; threatScore += 14; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("15 /")) { label11.Text = "Unsafe: 33% (15 detected)"; VirusTotalReport = "15 Deteceted"; threatScore += 15; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("16 /")) { label11.Text = "Unsafe: 35% (16 detected)"; VirusTotalReport = "16 Deteceted"; threatScore += 16; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("17 /")) { label11.Text = "Unsafe: 37% (17 detected)"; VirusTotalReport = "17 Deteceted"; threatScore += 17; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("18 /")) { label11.Text = "Unsafe: 39% (18 detected)"; VirusTotalReport = "18 Deteceted"; threatScore += 18; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("19 /")) { label11.Text = "Unsafe: 41% (19 detected)"; VirusTotalReport = "19 Deteceted"; threatScore += 19; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("20 /")) { label11.Text = "Unsafe: 43% (20 detected)"; VirusTotalReport = "20 Deteceted"; threatScore += 20; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("21 /")) { label11.Text = "Unsafe: 46% (21 detected)"; VirusTotalReport = "21 Deteceted"; threatScore += 21; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("22 /")) { label11.Text = "Unsafe: 48% (22 detected)"; VirusTotalReport = "22 Deteceted"; threatScore += 22; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("23 /")) { label11.Text = "Unsafe: 50% (23 detected)"; VirusTotalReport = "23 Deteceted"; threatScore += 23; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("24 /")) { label11.Text = "Unsafe: 52% (24 detected)"; VirusTotalReport = "24 Deteceted"; threatScore += 24; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("25 /")) { label11.Text = "Unsafe: 54% (25 detected)"; VirusTotalReport = "25 Deteceted"; threatScore += 25; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("26 /")) { label11.Text = "Unsafe: 57% (26 detected)"; VirusTotalReport = "26 Deteceted"; threatScore += 26; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("27 /")) { label11.Text = "Unsafe: 59% (27 detected)"; VirusTotalReport = "27 Deteceted"; threatScore += 27; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("28 /")) { label11.Text = "Unsafe: 61% (28 detected)"; VirusTotalReport = "28 Deteceted"; threatScore += 28; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("29 /")) { label11.Text = "Unsafe: 63% (29 detected)"; VirusTotalReport = "29 Deteceted"; threatScore += 29; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("30 /")) { label11.Text = "Unsafe: 65% (30 detected)"; VirusTotalReport = "30 Deteceted"; threatScore += 30; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("31 /")) { label11.Text = "Unsafe: 67% (31 detected)"; VirusTotalReport = "31 Deteceted"; threatScore += 31; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("32 /")) { label11.Text = "Unsafe: 70% (32 detected)"; VirusTotalReport = "32 Deteceted"; threatScore += 32; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("33 /")) { label11.Text = "Unsafe: 72% (33 detected)"; VirusTotalReport = "33 Deteceted"; threatScore += 33; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("34 /")) { label11.Text = "Unsafe: 74% (34 detected)"; VirusTotalReport = "34 Deteceted"; threatScore += 34; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("35 /")) { label11.Text = "Unsafe: 76% (35 detected)"; VirusTotalReport = "35 Deteceted"; threatScore += 35; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("36 /")) { label11.Text = "Unsafe: 78% (36 detected)"; VirusTotalReport = "36 Deteceted"; threatScore += 36; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("37 /")) { label11.Text = "Unsafe: 80% (37 detected)"; VirusTotalReport = "37 Deteceted"; threatScore += 37; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("38 /")) { label11.Text = "Unsafe: 83% (38 detected)"; VirusTotalReport = "38 Deteceted"; threatScore += 38; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("39 /")) { label11.Text = "Unsafe: 85% (39 detected)"; VirusTotalReport = "39 Deteceted"; threatScore += 39; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("40 /")) { label11.Text = "Unsafe: 87% (40 detected)"; VirusTotalReport = "40 Deteceted"; threatScore += 40; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("41 /")) { label11.Text = "Unsafe: 89% (41 detected)"; VirusTotalReport = "41 Deteceted"; threatScore += 41; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("42 /")) { label11.Text = "Unsafe: 91% (42 detected)"; VirusTotalReport = "42 Deteceted"; threatScore += 42; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("43 /")) { label11.Text = "Unsafe: 93% (43 detected)"; VirusTotalReport = "43 Deteceted"; threatScore += 43; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("44 /")) { label11.Text = "Unsafe: 96% (44 detected)"; VirusTotalReport = "44 Deteceted"; threatScore += 44; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("45 /")) { label11.Text = "Unsafe: 98% (45 detected)"; VirusTotalReport = "45 Deteceted"; threatScore += 45; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("46 /")) { label11.Text = "Unsafe: 99% (46 detected)"; VirusTotalReport = "46 Deteceted"; threatScore += 46; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("47 /")) { label11.Text = "Unsafe: 100% (47 detected)"; VirusTotalReport = "47 Deteceted"; threatScore += 47; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("48 /")) { label11.Text = "Unsafe: 100% (48 detected)"; VirusTotalReport = "48 Deteceted"; threatScore += 48; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("File not found")) { label11.Text = "Unknown"; VirusTotalReport = "Unknown"; threatScore = 100; FinalResult.Start(); GetResult.Stop(); }
+            if (VirusTotal.Contains("No Result")) { label11.Text = "Unknown"; VirusTotalReport = "Unknown"; threatScore = 100; FinalResult.Start(); GetResult.Stop(); }
 
-            if (i <= 2)
+            if (threatScore <= 2)
             {
                 if (SettingsBox.Items.Contains("Language: English") || SettingsBox.Items.Contains("Language: French") || SettingsBox.Items.Contains("Language: Serbian")) { TextOnForm2 = "Classification: Safe"; OverallResult = "Safe"; }
                 if (SettingsBox.Items.Contains("Language: German")) { TextOnForm2 = "Klassifizierung: Sicher"; OverallResult = "Sicher";  }
@@ -241,7 +241,7 @@ namespace PrivaLio
                 if (SettingsBox.Items.Contains("Language: Hungarian")) { TextOnForm2 = "Osztályozás: Biztonságos"; OverallResult = "Biztonságos";  }
                 if (SettingsBox.Items.Contains("Language: Azerbaijani")) { TextOnForm2 = "Vəziyyət: Təmiz"; OverallResult = "Təmiz";  }
             }
-            if (i > 2)
+            if (threatScore > 2)
             {
                 if (SettingsBox.Items.Contains("Language: English") || SettingsBox.Items.Contains("Language: French") || SettingsBox.Items.Contains("Language: Serbian")) { TextOnForm2 = "Classification: Suspicious"; OverallResult = "Suspicious";  }
                 if (SettingsBox.Items.Contains("Language: German")) { TextOnForm2 = "Klassifizierung: Verdächtig"; OverallResult = "Verdächtig"; }
@@ -252,7 +252,7 @@ namespace PrivaLio
                 if (SettingsBox.Items.Contains("Language: Hungarian")) { TextOnForm2 = "Osztályozás: Gyanús"; OverallResult = "Gyanús";  }
                 if (SettingsBox.Items.Contains("Language: Azerbaijani")) { TextOnForm2 = "Vəziyyət: Şübhəli"; OverallResult = "Şübhəli";  }
             }
-            if (i > 10)
+            if (threatScore > 10)
             {
                 if (SettingsBox.Items.Contains("Language: English") || SettingsBox.Items.Contains("Language: French") || SettingsBox.Items.Contains("Language: Serbian")) { TextOnForm2 = "Classification: Unsafe"; OverallResult = "Unsafe";  }
                 if (SettingsBox.Items.Contains("Language: German")) { TextOnForm2 = "Klassifizierung: Gefährlich"; OverallResult = "Gefährlich"; }
@@ -263,7 +263,7 @@ namespace PrivaLio
                 if (SettingsBox.Items.Contains("Language: Hungarian")) { TextOnForm2 = "Osztályozás: Veszélyes"; OverallResult = "Veszélyes";  }
                 if (SettingsBox.Items.Contains("Language: Azerbaijani")) { TextOnForm2 = "Vəziyyət: Zərərli"; OverallResult = "Zərərli";  }
             }
-            if (i == 100)
+            if (threatScore == 100)
             {
                 if (SettingsBox.Items.Contains("Language: English") || SettingsBox.Items.Contains("Language: French") || SettingsBox.Items.Contains("Language: Serbian")) { TextOnForm2 = "Classification: Unknown"; OverallResult = "Unknown";  }
                 if (SettingsBox.Items.Contains("Language: German")) { TextOnForm2 = "Klassifizierung: Unbekannt"; OverallResult = " Unbekannt"; }
@@ -319,8 +319,8 @@ namespace PrivaLio
             if (SettingsBox.Items.Contains("Language: Hungarian")) { TextOnForm5 = "Hungarian"; }
             if (SettingsBox.Items.Contains("Language: Azerbaijani")) { TextOnForm5 = "Azerbaijani"; }
 
-            if (i != 100)
-                TextOnForm3 = "Threat score: " + i;
+            if (threatScore != 100)
+                TextOnForm3 = "Threat score: " + threatScore;
 
         }
     }

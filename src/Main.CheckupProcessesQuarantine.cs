@@ -448,12 +448,12 @@ namespace PrivaLio
                             }
                             else
                             {
-                                ListViewItem YtW = Whitelist.FindItemWithText(manageObjAllProcess["ExecutablePath"].ToString());
-                                ListViewItem NtB = Blacklist.FindItemWithText(manageObjAllProcess["ExecutablePath"].ToString());
+                                ListViewItem whitelisted = Whitelist.FindItemWithText(manageObjAllProcess["ExecutablePath"].ToString());
+                                ListViewItem blacklisted = Blacklist.FindItemWithText(manageObjAllProcess["ExecutablePath"].ToString());
                                 // Whitelisted or blacklisted paths are never added to
                                 // ProcessesList, so they are looked up again on every tick but
                                 // never queued.
-                                if (YtW == null && NtB == null)
+                                if (whitelisted == null && blacklisted == null)
                                 {
                                     ProcessesList.Items.Add(manageObjAllProcess["ExecutablePath"].ToString());
                                     listBoxlisamine1.Items.Add(manageObjAllProcess["ExecutablePath"].ToString());
@@ -481,8 +481,8 @@ namespace PrivaLio
             {
                 ListViewItem item = ActivityMonitor.SelectedItems[0];
                 textBox2.Text = item.SubItems[0].Text;
-                ListViewItem YtW = Blacklist.FindItemWithText(textBox2.Text);
-                if (YtW == null)
+                ListViewItem blacklisted = Blacklist.FindItemWithText(textBox2.Text);
+                if (blacklisted == null)
                 {
                     Blacklist.Items.Add(textBox2.Text);
                     // A file already quarantined under the ".qu" name is left alone, as the other
@@ -537,8 +537,8 @@ namespace PrivaLio
             {
                 ListViewItem item = Whitelist.SelectedItems[0];
                 textBox2.Text = item.SubItems[0].Text;
-                ListViewItem YtW = Blacklist.FindItemWithText(textBox2.Text);
-                if (YtW == null)
+                ListViewItem blacklisted = Blacklist.FindItemWithText(textBox2.Text);
+                if (blacklisted == null)
                 {
                     if (File.Exists(textBox2.Text))
                     {
@@ -694,8 +694,8 @@ namespace PrivaLio
             {
                 ListViewItem item = Whitelist.SelectedItems[0];
                 textBox2.Text = item.SubItems[0].Text;
-                ListViewItem YtW = Blacklist.FindItemWithText(textBox2.Text);
-                if (YtW == null)
+                ListViewItem blacklisted = Blacklist.FindItemWithText(textBox2.Text);
+                if (blacklisted == null)
                 {
                     if (File.Exists(textBox2.Text))
                     {

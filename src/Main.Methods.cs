@@ -455,14 +455,14 @@ namespace PrivaLio
             {
                 try
                 {
-                    using (var QDecrypted_Blacklist = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\Shell.cse", FileMode.Open, FileAccess.Read, FileShare.Read))
+                    using (var shellFile = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio\\Shell.cse", FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
-                        using (var QBlack_Object = new StreamReader(QDecrypted_Blacklist))
+                        using (var shellReader = new StreamReader(shellFile))
                         {
-                            string black_object;
-                            while ((black_object = QBlack_Object.ReadLine()) != null)
+                            string shellObject;
+                            while ((shellObject = shellReader.ReadLine()) != null)
                             {
-                                listBox1.Items.Add(black_object);
+                                listBox1.Items.Add(shellObject);
                             }
                         }
                     }
@@ -585,12 +585,12 @@ namespace PrivaLio
             {
                 if (MessageBox.Show(startcheckup, "PrivaLio", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    var strProcessStartInfo = new ProcessStartInfo();
-                    strProcessStartInfo.Verb = "runas";
-                    strProcessStartInfo.FileName = Application.ExecutablePath;
+                    var startInfo = new ProcessStartInfo();
+                    startInfo.Verb = "runas";
+                    startInfo.FileName = Application.ExecutablePath;
                     try
                     {
-                        Process.Start(strProcessStartInfo);
+                        Process.Start(startInfo);
                         File.Create(Perform_Checkup).Close();
                         Application.Exit();
                     }

@@ -22,7 +22,7 @@ namespace PrivaLio
 
         // The analysis of the object in listBox1: the cloud answers, the threat score and the texts of the alert.
         private string VirusTotal = "", CAMAS = "", VirusTotalReport, CAMASReport, OverallResult;
-        private int i;
+        private int threatScore;
         private string TextOnForm2, TextOnForm3, TextOnForm5, TextOnForm6;
 
         // Data files: the encrypted copies at rest and the plain working copies beside them.
@@ -37,7 +37,7 @@ namespace PrivaLio
         // Cloud services.
         private string APIKey, url, scan, results, camas, shell;
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Main_Load(object sender, EventArgs e)
         {
             AppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PrivaLio";
             application = Application.ExecutablePath;
@@ -360,7 +360,7 @@ namespace PrivaLio
             if (SystemCheckup.Visible)
                 SystemCheckup.Items.Add(file).SubItems.Add(OverallResult);
 
-            bool safe = i <= 2, unknown = i == 100, suspicious = i > 2 && i <= 10, unsafeObject = i > 10 && !unknown;
+            bool safe = threatScore <= 2, unknown = threatScore == 100, suspicious = threatScore > 2 && threatScore <= 10, unsafeObject = threatScore > 10 && !unknown;
             if (!SilentModeCheckbox.Checked && ((safe && NotifySafeCheckbox.Checked) || (suspicious && NotifySuspiciousCheckbox.Checked)
                 || (unsafeObject && NotifyUnsafeCheckbox.Checked) || (unknown && SettingsBox.Items.Contains("Notify Unknown: Yes"))))
             {
@@ -370,7 +370,7 @@ namespace PrivaLio
                 AddToWhitelist(file);
             if (AutoDecisionCheckbox.Checked && unsafeObject)
                 AddToBlacklist(file);
-            i = 0;
+            threatScore = 0;
             ActiveMonitoring.Start();
         }
 

@@ -159,7 +159,7 @@ namespace PrivaLio.Tests
                     Assert.Equal(c[3], Get<string>(form, "TextOnForm3"));
                     Call(form, "FinalResult_Tick", form, EventArgs.Empty);
                     Assert.Equal(c[2], monitor.Items[monitor.Items.Count - 1].SubItems[2].Text);
-                    Assert.Equal(0, Get<int>(form, "i"));
+                    Assert.Equal(0, Get<int>(form, "threatScore"));
                     Assert.Empty(queue.Items);
                 }
 
