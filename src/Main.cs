@@ -137,8 +137,8 @@ namespace PrivaLio
             // GetIsNetworkAvailable only reports whether some network interface is up. No request
             // is made to the cloud service, so "Connected" can show while the service itself is
             // unreachable.
-            bool a = NetworkInterface.GetIsNetworkAvailable();
-            if (a == true)
+            bool network = NetworkInterface.GetIsNetworkAvailable();
+            if (network == true)
             {
                 label4.Text = "Cloud: Connected";
                 label4.ForeColor = System.Drawing.Color.Black;
@@ -360,8 +360,8 @@ namespace PrivaLio
 
             // Same local-interface check as in EnglishLanguage; it only reflects interface state,
             // not reachability of the cloud service.
-            bool a = NetworkInterface.GetIsNetworkAvailable();
-            if (a == true)
+            bool network = NetworkInterface.GetIsNetworkAvailable();
+            if (network == true)
             {
                 label4.Text = "Pilv: Ühendatud";
                 label4.ForeColor = System.Drawing.Color.Black;
