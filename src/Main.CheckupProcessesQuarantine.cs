@@ -626,15 +626,9 @@ namespace PrivaLio
                 string textboxTextQuarantineExtension = textBox2.Text + ".qu";
                 if (File.Exists(textBox2.Text + ".qu"))
                 {
-                    try
-                    {
-                    FileSecurity FPlusEXE = File.GetAccessControl(textboxTextQuarantineExtension);
                     // ResetAccessRule replaces every Everyone rule of the same allow type with
                     // execute-only.
-                    FPlusEXE.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Allow));
-                    File.SetAccessControl(textboxTextQuarantineExtension, FPlusEXE);
-                    }
-                    catch { }
+                    SetExecuteRule(textboxTextQuarantineExtension, AccessControlType.Allow);
                     // File.Move throws if a file with the original name exists again. The entry is
                     // then kept.
                     File.Move(textBox2.Text + ".qu", textBox2.Text);

@@ -29,15 +29,7 @@ namespace PrivaLio
                 if (Finder == null)
                 {				
 
-                try
-                    {
-                        string mmyfile = textBox2.Text;
-                        System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                        FileSystemRights.ExecuteFile, AccessControlType.Deny));
-                        System.IO.File.SetAccessControl(mmyfile, fSecurity);
-                    }
-                    catch { }
+                SetExecuteRule(textBox2.Text, AccessControlType.Deny);
 
 				Blacklist.Items.Add(textBox2.Text);
 				foreach (ListViewItem blacklisttransfer in Whitelist.SelectedItems)
@@ -69,11 +61,7 @@ namespace PrivaLio
                         if (Finder == null)
                         {
                             Blacklist.Items.Add(textBox2.Text);
-                            string mmyfile = textBox2.Text;
-                            System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                            fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                            FileSystemRights.ExecuteFile, AccessControlType.Deny));
-                            System.IO.File.SetAccessControl(mmyfile, fSecurity);
+                            SetExecuteRule(textBox2.Text, AccessControlType.Deny);
                         }
                     }
                 }
@@ -102,15 +90,7 @@ namespace PrivaLio
 				if (Finder == null)
 				{
 
-                try
-                    {
-                        string mmyfile = textBox2.Text;
-                        System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                        FileSystemRights.ExecuteFile, AccessControlType.Allow));
-                        System.IO.File.SetAccessControl(mmyfile, fSecurity);
-                    }
-                    catch { }
+                SetExecuteRule(textBox2.Text, AccessControlType.Allow);
 
 				Whitelist.Items.Add(textBox2.Text);
 				foreach (ListViewItem blacklisttransfer in Blacklist.SelectedItems)
@@ -394,15 +374,7 @@ namespace PrivaLio
                 if (Finder == null)
                 {
                 Blacklist.Items.Add(textBox2.Text);
-                    try
-                    {
-                        string mmyfile = textBox2.Text;
-                        System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                        FileSystemRights.ExecuteFile, AccessControlType.Deny));
-                        System.IO.File.SetAccessControl(mmyfile, fSecurity);
-                    }
-                    catch { }
+                    SetExecuteRule(textBox2.Text, AccessControlType.Deny);
                     }
              }
         }
@@ -418,15 +390,7 @@ namespace PrivaLio
                 if (Finder == null)
                 {
                     Whitelist.Items.Add(textBox2.Text);
-                    try
-                    {
-                    string mmyfile = textBox2.Text;
-                    System.Security.AccessControl.FileSecurity fSecurity = System.IO.File.GetAccessControl(mmyfile);
-                    fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                    FileSystemRights.ExecuteFile, AccessControlType.Allow));
-                    System.IO.File.SetAccessControl(mmyfile, fSecurity);
-                    }
-                    catch { }
+                    SetExecuteRule(textBox2.Text, AccessControlType.Allow);
                 }
              }
         }

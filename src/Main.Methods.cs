@@ -626,10 +626,7 @@ namespace PrivaLio
                     if (item == null)
                     {
                         Whitelist.Items.Add(textBox2.Text);
-                        string fileName = textBox2.Text;
-                        FileSecurity fSecurity = File.GetAccessControl(fileName);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Allow));
-                        File.SetAccessControl(fileName, fSecurity);
+                        SetExecuteRule(textBox2.Text, AccessControlType.Allow);
                     }
                 }
                 catch
@@ -661,10 +658,7 @@ namespace PrivaLio
                     if (item == null)
                     {
                         Blacklist.Items.Add(textBox2.Text);
-                        string fileName = textBox2.Text;
-                        FileSecurity fSecurity = File.GetAccessControl(fileName);
-                        fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Deny));
-                        File.SetAccessControl(fileName, fSecurity);
+                        SetExecuteRule(textBox2.Text, AccessControlType.Deny);
                     }
                 }
                 catch (Exception)

@@ -7,7 +7,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Security;
 using System.Security.AccessControl;
-using System.Security.Principal;
 using System.Runtime.InteropServices;
 using System.Linq;
 using System.Text;
@@ -56,15 +55,9 @@ namespace PrivaLio
                 string pathforsetting = textBox2.Text + ".qu";
                 // The ACL is read from the .qu path before the existence check below; where it
                 // can't be read (a missing quarantine file, or no ACLs on this system) it is left.
-                try
-                {
-                FileSecurity fSecurity = File.GetAccessControl(pathforsetting);
                 // This resets the Everyone entry to allow execute on the quarantined copy, and the
                 // entry carries over when it is renamed back.
-                fSecurity.ResetAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ExecuteFile, AccessControlType.Allow));
-                File.SetAccessControl(pathforsetting, fSecurity);
-                }
-                catch { }
+                SetExecuteRule(pathforsetting, AccessControlType.Allow);
                 if (File.Exists(textBox2.Text + ".qu"))
                 {
                     // The file moves back to its listed path, and only then is it removed from the
